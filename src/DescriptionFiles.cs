@@ -4,6 +4,18 @@ using System.Xml.Serialization;
 
 namespace ProjectManagementStudio
 {
+    /// <summary>
+    /// A file or address attached to a task: the name shown, its path or address, a description
+    /// and the index of its icon.
+    /// </summary>
+    public struct DescriptionFilesStruct
+    {
+        public string name;
+        public string url;
+        public string description;
+        public int icone;
+    }
+
     public class DescriptionFiles : IXmlSerializable
     {
         private IXmlSerializable Members;

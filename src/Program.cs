@@ -3,9 +3,24 @@ using System.Collections.Generic;
 using System.Xml;
 using System.Xml.Serialization;
 using System.Data;
+using System.Windows.Forms;
 
 namespace ProjectManagementStudio
 {
+    static class Program
+    {
+        [STAThread]
+        static void Main()
+        {
+            Application.EnableVisualStyles();
+            ProjectForm form = new ProjectForm();
+            if (!form.IsDisposed)
+            {
+                Application.Run(form);
+            }
+        }
+    }
+
     public class sortedmanday
     {
         public DateTime datestart;
@@ -204,6 +219,9 @@ namespace ProjectManagementStudio
         #endregion
     }
 
+    /// <summary>
+    /// Shared by every filetree method; must be assigned before any of them run.
+    /// </summary>
     public class Singleton
     {
         private static Singleton _instance;

@@ -1,0 +1,26 @@
+using System;
+using System.Windows.Forms;
+
+namespace ProjectManagementStudio
+{
+    /// <summary>
+    /// The About dialog, and the licence check that ProjectForm runs at start.
+    /// </summary>
+    public partial class About : Form
+    {
+        public About()
+        {
+            InitializeComponent();
+            productname.Text = Application.ProductName;
+            version.Text = "Version " + Application.ProductVersion;
+        }
+
+        /// <summary>
+        /// Asks the licence server whether the code is valid for the e-mail; d is its expiry date.
+        /// </summary>
+        public bool checklicence(string email, string code, out DateTime d)
+        {
+            return Licence.LicenceServer.Check(email, code, out d);
+        }
+    }
+}
