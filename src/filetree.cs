@@ -251,11 +251,14 @@ namespace ProjectManagementStudio
                 }
                                 
                 // The file must supply a WBS.wbs table with a Comment column, or the lookup fails
-                // and Corrupted File is shown. Every loaded comment is replaced with the fixed
-                // text.
+                // and Corrupted File is shown. A task saved without a comment gets the fixed text;
+                // saved comments are kept.
                 for (int i = 0; i < Singleton.myDataSet.Tables["WBS.wbs"].Rows.Count; ++i)
                 {
-                    Singleton.myDataSet.Tables["WBS.wbs"].Rows[i]["Comment"] = "Your Comment";
+                    if (Singleton.myDataSet.Tables["WBS.wbs"].Rows[i]["Comment"] == DBNull.Value)
+                    {
+                        Singleton.myDataSet.Tables["WBS.wbs"].Rows[i]["Comment"] = "Your Comment";
+                    }
                 }
                 
 

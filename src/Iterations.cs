@@ -1,0 +1,40 @@
+using System;
+using System.Data;
+using System.Windows.Forms;
+
+namespace ProjectManagementStudio
+{
+    /// <summary>
+    /// Edits the shared Iterations table; tasks link to an iteration by its uid.
+    /// </summary>
+    public partial class Iterations : Form
+    {
+        DataTable dt;
+        BindingSource bs = new BindingSource();
+
+        public Iterations(DataTable dt)
+        {
+            InitializeComponent();
+            this.dt = dt;
+            bs.DataSource = Singleton.myDataSet.Tables["Iterations"];
+            IterationGrid.DataSource = bs;
+            Singleton.myDataSet.Tables["Iterations"].TableNewRow += new DataTableNewRowEventHandler(Iterations_TableNewRow);
+            IterationGrid.Columns["uid"].Visible = false;
+        }
+
+        void Iterations_TableNewRow(object sender, DataTableNewRowEventArgs e)
+        {
+            e.Row["uid"] = (System.Guid.NewGuid()).ToString();
+            e.Row["Start"] = DateTime.Today;
+            e.Row["End"] = DateTime.Today;
+        }
+
+        private void Iterations_FormClosing(object sender, FormClosingEventArgs e)
+        {
+            // Pushes a pending cell edit and a new row into the table before the dialog goes.
+            IterationGrid.CommitEdit((DataGridViewDataErrorContexts)0);
+            bs.EndEdit();
+            Singleton.myDataSet.Tables["Iterations"].TableNewRow -= new DataTableNewRowEventHandler(Iterations_TableNewRow);
+        }
+    }
+}
