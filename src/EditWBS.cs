@@ -116,6 +116,7 @@ namespace ProjectManagementStudio
         private BindingSource cs; //cost
         private BindingSource dsrc; //decisions
         private String iterationselected;
+        private bool revised;
 
         protected override void Dispose(bool disposing)
         {
@@ -1079,9 +1080,13 @@ namespace ProjectManagementStudio
         //revision date management
         void setrevision()
         {
-            // The stamp goes into the row at once, from the text handlers, rather than from the
-            // save handler.
-            datarow[0]["Revision"] = DateTime.Today;
+            // Only the user's edits count, not the dialog filling itself before it is shown. The
+            // stamp goes into the row with the other fields on save.
+            if (this.Visible)
+            {
+                revised = true;
+                revisiondate.Text = "Revision Date: " + DateTime.Today.ToShortDateString();
+            }
         }
 
         void refreshrevision()
@@ -1139,9 +1144,8 @@ namespace ProjectManagementStudio
 
             // Fill the Description Tab
             taskowner.Text = (string)datarow[0]["Owner"];
-            // Assigning summary and done fires their TextChanged handlers, which stamp today as
-            // Revision whenever the stored text is not empty. refreshrevision runs after these
-            // lines, so the label shows that stamp.
+            // Assigning summary and done fires their TextChanged handlers, which leave Revision
+            // alone while the dialog is not shown, so the label shows the stored date.
             summary.Text = (string)datarow[0]["Summary"];
             donetext.Text = (string)datarow[0]["Done"];
             // bvalue keeps the NumericUpDown default range of 0 to 100, so a stored value outside
@@ -1752,6 +1756,10 @@ namespace ProjectManagementStudio
             datarow[0]["Owner"] = taskowner.Text;
             datarow[0]["Summary"] = summary.Text;
             datarow[0]["Done"] = donetext.Text;
+            if (revised)
+            {
+                datarow[0]["Revision"] = DateTime.Today;
+            }
 
             //BusinessValue
             datarow[0]["BusinessValue"] = (int)bvalue.Value;

@@ -253,6 +253,7 @@ namespace ProjectManagementStudio
                 format.LineAlignment = StringAlignment.Near;
             }
             RectangleF rect1 = new RectangleF(posx, posy, sizex, sizey);
+            g.FillRectangle(backdelete, rect1);
             if (borderstyle == 0)
             {
                 g.DrawString(text, font, Brushes.Blue, rect1, format);
@@ -266,9 +267,6 @@ namespace ProjectManagementStudio
                 g.DrawString("• "+text, font, new SolidBrush(FillColor), rect1, format);
             }
 
-
-
-            g.FillRectangle(backdelete, this.WBSDiag.Bounds);
             g.DrawRectangle(border, Rectangle.Round(rect1));
             border.Dispose();
             backdelete.Dispose();
