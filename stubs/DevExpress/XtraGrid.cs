@@ -1,6 +1,6 @@
 // Stand-in for DevExpress.XtraGrid: a DataGridView whose columns are generated from the bound
-// fields, and a GridView that filters its rows by a column's FilterInfo, for a DataTable and for
-// a list of objects alike.
+// fields, and a GridView that hides the rows that don't match a column's FilterInfo, for a
+// DataTable and for a list of objects alike.
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -192,7 +192,7 @@ namespace DevExpress.XtraGrid.Views.Grid
                     KeyPress(this, e);
                 }
             };
-            grid.DataBindingComplete += delegate { HideUnmatchedRows(); };
+            grid.DataBindingComplete += delegate { ApplyFilter(); };
         }
 
         private string FilterString()
@@ -209,52 +209,25 @@ namespace DevExpress.XtraGrid.Views.Grid
         }
 
         /// <summary>
-        /// A source that filters itself (a DataView) takes the filter; for a list of objects the
-        /// rows that do not match are hidden.
+        /// Hides the rows that do not match the columns' filters. Binding is suspended only
+        /// while a row's visibility changes, since the current row can't be hidden otherwise.
         /// </summary>
         internal override void ApplyFilter()
         {
-            if (GridControl == null)
-            {
-                return;
-            }
-            BindingSource source = GridControl.DataSource as BindingSource;
-            if (source != null && source.SupportsFiltering)
-            {
-                string filter = FilterString();
-                source.Filter = filter.Length > 0 ? filter : null;
-            }
-            else
-            {
-                HideUnmatchedRows();
-            }
-        }
-
-        private void HideUnmatchedRows()
-        {
-            BindingSource source = GridControl.DataSource as BindingSource;
             string filter = FilterString();
-            if (filter.Length == 0 || (source != null && source.SupportsFiltering))
+            if (GridControl == null || GridControl.DataSource == null || filter.Length == 0)
             {
                 return;
-            }
-            CurrencyManager manager = GridControl.BindingContext != null && GridControl.DataSource != null
-                ? GridControl.BindingContext[GridControl.DataSource] as CurrencyManager
-                : null;
-            if (manager != null)
-            {
-                manager.SuspendBinding();
             }
             foreach (DataGridViewRow row in GridControl.Rows)
             {
-                if (!row.IsNewRow && row.DataBoundItem != null)
+                if (!row.IsNewRow && row.DataBoundItem != null && row.Visible != Matches(row.DataBoundItem, filter))
                 {
-                    row.Visible = Matches(row.DataBoundItem, filter);
+                    CurrencyManager manager = (CurrencyManager)GridControl.BindingContext[GridControl.DataSource];
+                    manager.SuspendBinding();
+                    row.Visible = !row.Visible;
+                    manager.ResumeBinding();
                 }
-            }
-            if (manager != null)
-            {
-                manager.ResumeBinding();
             }
         }
 

@@ -112,6 +112,37 @@ namespace ProjectManagementStudio.Tests
             Call(form, "NewProject_ItemClick", null, null);
         }
 
+        /// <summary>
+        /// Answers the next file dialog (Mono's DialogForm) with path.
+        /// </summary>
+        public static void AnswerFile(string path)
+        {
+            Answer("DialogForm", dialog =>
+            {
+                foreach (Control control in All(dialog))
+                {
+                    ComboBox box = control as ComboBox;
+                    if (box != null && box.GetType() == typeof(ComboBox) && box.DropDownStyle == ComboBoxStyle.DropDown)
+                    {
+                        box.Text = path;
+                    }
+                }
+                ((Button)dialog.AcceptButton).PerformClick();
+            });
+        }
+
+        public static System.Collections.Generic.IEnumerable<Control> All(Control parent)
+        {
+            foreach (Control child in parent.Controls)
+            {
+                yield return child;
+                foreach (Control inner in All(child))
+                {
+                    yield return inner;
+                }
+            }
+        }
+
         public static string TempFile(string name)
         {
             string folder = Path.Combine(Path.GetTempPath(), "pms-tests-" + Guid.NewGuid().ToString("N"));

@@ -1,0 +1,101 @@
+using System;
+using System.Data;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using DevExpress.XtraCharts;
+using DevExpress.XtraTab;
+using Xunit;
+
+namespace ProjectManagementStudio.Tests
+{
+    public class ProjectTests
+    {
+        static filetree Files(ProjectForm form)
+        {
+            return (filetree)Ui.Get(form, "f");
+        }
+
+        static XtraTabControl Tabs(ProjectForm form)
+        {
+            return (XtraTabControl)Ui.Get(form, "MDITabControl");
+        }
+
+        static DevExpress.XtraTreeList.TreeList Tree(ProjectForm form)
+        {
+            return (DevExpress.XtraTreeList.TreeList)Ui.Get(form, "ListeDuProjet");
+        }
+
+        [Fact]
+        public void NewSaveCloseOpenBringsBackEachKindOfData()
+        {
+            Ui.Run(() =>
+            {
+                ProjectForm form = MainWindow.Build();
+                string path = Ui.TempFile("Plan.mms");
+                Ui.NewProject(form, "Plan", path);
+                Assert.True(File.Exists(path) && File.Exists(path + ".schema"));
+                Assert.Equal("Plan", Tree(form).Nodes[0].GetDisplayText("Files"));
+                WBScontrol wbs = (WBScontrol)Tabs(form).TabPages[0].Controls[0];
+                wbs.add("Design");
+                DataTable tasks = Ui.Table("WBS.wbs");
+                DataRow design = tasks.Rows[1];
+                design["DateStart"] = new DateTime(2026, 3, 2);
+                design["DateEnd"] = new DateTime(2026, 3, 6);
+                design["Started"] = true;
+                design["Comment"] = "Check the plans";
+                RelationTask relation = new RelationTask();
+                relation.Relation[0] = new RelationTaskStruct { name = "Plan", id = 1, relation = TaskLinkType.StartToStart };
+                design["Relation"] = relation;
+                DescriptionFiles files = new DescriptionFiles();
+                files.Files[0] = new DescriptionFilesStruct { name = "spec.txt", url = "/docs/spec.txt", description = "Spec", icone = 0 };
+                design["DescriptionFiles"] = files;
+                Ui.Table("People").Rows.Add("Ann", "Dev", 300, "Core", 80, "ann-uid");
+                Ui.Table("Iterations").Rows.Add("Sprint 1", new DateTime(2026, 3, 2), new DateTime(2026, 3, 13), 10, "it-uid");
+                Worker worker = (Worker)tasks.Rows[0]["Worker"];
+                worker.wl.Add(new WorkerElement(2) { uid = "ann-uid", ChargeInManDay = 2.5, workday = 4 });
+                foreach (string table in new[] { "Risk", "Decisions", "Quality", "ToDo", "Cost" })
+                {
+                    DataRow row = Ui.Table(table).NewRow();
+                    row["Comment"] = table + " row";
+                    row["TaskId"] = 2;
+                    Ui.Table(table).Rows.Add(row);
+                }
+                Singleton.myDataSet.AcceptChanges();
+
+                Ui.Call(form, "Save_ItemClick", null, null);
+                Ui.Call(form, "CloseProject_ItemClick", null, null);
+                Assert.Empty(Tree(form).Nodes);
+                Assert.Empty(Tabs(form).TabPages);
+                Assert.False(Files(form).projectopen());
+
+                Files(form).loadxml(path);
+                Assert.Equal(new[] { "Plan", "WBS" }, Ui.Table("Fichiers").Rows.Cast<DataRow>().Select(r => (string)r["Files"]));
+                DataRow back = Ui.Table("WBS.wbs").Select("Id = 2")[0];
+                Assert.Equal("Design", back["Task"]);
+                Assert.Equal(new DateTime(2026, 3, 6), ((DateTime)back["DateEnd"]).Date);
+                Assert.True((bool)back["Started"]);
+                Assert.False((bool)back["Finished"]);
+                Assert.Equal("Check the plans", back["Comment"]);
+                RelationTaskStruct relationBack = ((RelationTask)back["Relation"]).Relation.Single();
+                Assert.Equal(1, relationBack.id);
+                Assert.Equal(TaskLinkType.StartToStart, relationBack.relation);
+                Assert.Equal("/docs/spec.txt", ((DescriptionFiles)back["DescriptionFiles"]).Files.Single().url);
+                WorkerElement assignment = ((Worker)Ui.Table("WBS.wbs").Rows[0]["Worker"]).wl.Single();
+                Assert.Equal(2.5, assignment.ChargeInManDay);
+                Assert.Equal(2, assignment.TaskId);
+                Assert.Equal("Dev - Ann", assignment.Who);
+                Assert.Equal(300, assignment.cost());
+                foreach (string table in new[] { "Risk", "Decisions", "Quality", "ToDo", "Cost" })
+                {
+                    Assert.Equal(table + " row", Ui.Table(table).Rows[0]["Comment"]);
+                }
+                Assert.Equal(new DateTime(2026, 3, 13), ((DateTime)Ui.Table("Iterations").Rows[0]["End"]).Date);
+
+                Tree(form).SetFocusedNode(Tree(form).FindNodeByFieldValue("Filename", "WBS.wbs"));
+                Ui.Call(form, "ListeDuProjet_MouseDoubleClick", null, null);
+                Assert.Equal("WBS", Tabs(form).TabPages.Cast<TabPage>().Single().Text);
+            });
+        }
+    }
+}
