@@ -193,6 +193,7 @@ namespace ProjectManagementStudio
                     f.saveproject();
                     f.clear();
                     Singleton.myDataSet.Clear();
+                    MDITabControl.TabPages.Clear();
                     DialogResult dialogResult = newnode.ShowDialog();
                     if (dialogResult == DialogResult.OK)
                     {
@@ -203,6 +204,9 @@ namespace ProjectManagementStudio
                 }
                 if (result == DialogResult.No)
                 {
+                    f.clear();
+                    Singleton.myDataSet.Clear();
+                    MDITabControl.TabPages.Clear();
                     DialogResult dialogResult = newnode.ShowDialog();
                     if (dialogResult == DialogResult.OK)
                     {

@@ -97,5 +97,42 @@ namespace ProjectManagementStudio.Tests
                 Assert.Equal("WBS", Tabs(form).TabPages.Cast<TabPage>().Single().Text);
             });
         }
+    
+        /// <summary>
+        /// New Project with a project open asks to save it: Yes saves it first, No drops its
+        /// changes, Cancel keeps it open; Yes and No then start the new project.
+        /// </summary>
+        [Fact]
+        public void NewProjectOverAnOpenOneAsksToSave()
+        {
+            Ui.Run(() =>
+            {
+                ProjectForm form = MainWindow.Build();
+                string first = Ui.TempFile("First.mms");
+                Ui.NewProject(form, "First", first);
+                Ui.Table("People").Rows.Add("Ann", "Dev", 300, "Core", 80, "ann-uid");
+
+                Func<string> question = Ui.AnswerMessage(DialogResult.Cancel);
+                Ui.Call(form, "NewProject_ItemClick", null, null);
+                Assert.Equal("Save changes?", question());
+                Assert.Equal("First", Files(form).Projectname);
+
+                Ui.AnswerMessage(DialogResult.Yes);
+                Ui.NewProject(form, "Second", Ui.TempFile("Second.mms"));
+                Assert.Equal("Second", Files(form).Projectname);
+                Assert.Empty(Ui.Table("People").Rows);
+                Assert.Equal("WBS", Tabs(form).TabPages.Cast<TabPage>().Single().Text);
+                Assert.Contains("ann-uid", File.ReadAllText(first));
+
+                Ui.Table("People").Rows.Add("Bob", "QA", 200, "Core", 100, "bob-uid");
+                Ui.AnswerMessage(DialogResult.No);
+                string third = Ui.TempFile("Third.mms");
+                Ui.NewProject(form, "Third", third);
+                Assert.Equal("Third", Files(form).Projectname);
+                Assert.Equal(new[] { "Third", "WBS" }, Ui.Table("Fichiers").Rows.Cast<DataRow>().Select(r => (string)r["Files"]));
+                Assert.Equal("Third", Ui.Table("WBS.wbs").Rows.Cast<DataRow>().Single()["Task"]);
+                Assert.True(File.Exists(third + ".schema"));
+            });
+        }
     }
 }
