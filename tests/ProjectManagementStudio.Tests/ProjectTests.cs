@@ -134,5 +134,54 @@ namespace ProjectManagementStudio.Tests
                 Assert.True(File.Exists(third + ".schema"));
             });
         }
+    
+        static void NewDocument(ProjectForm form, string name, string check)
+        {
+            Ui.Answer("NewDocumentForm", dialog =>
+            {
+                ((TextBox)Ui.Get(dialog, "SheetName")).Text = name;
+                ((CheckBox)Ui.Get(dialog, check)).Checked = true;
+                ((Button)Ui.Get(dialog, "ok")).PerformClick();
+            });
+            Ui.Call(form, "NewDocument_ItemClick", null, null);
+        }
+
+        [Fact]
+        public void NewDocumentOfEachKindGoesIntoTheTreeAndOpens()
+        {
+            Ui.Run(() =>
+            {
+                ProjectForm form = MainWindow.Build();
+                Func<string> refusal = Ui.AnswerMessage(DialogResult.OK);
+                Ui.Call(form, "NewDocument_ItemClick", null, null);
+                Assert.Equal("You must initiate a project first!", refusal());
+
+                Ui.NewProject(form, "Docs", Ui.TempFile("Docs.mms"));
+                string[][] kinds = { new[] { "riskcheck", "risk", "Risk" }, new[] { "decisioncheck", "decision", "Decisions" }, new[] { "qualitycheck", "quality", "Quality" }, new[] { "todocheck", "todo", "ToDo" }, new[] { "costcheck", "cost", "Cost" } };
+                foreach (string[] kind in kinds)
+                {
+                    NewDocument(form, "Sheet " + kind[1], kind[0]);
+                    DataRow entry = Ui.Table("Fichiers").Select("Files = 'Sheet " + kind[1] + "'").Single();
+                    Assert.Equal(kind[1], entry["Type"]);
+                    XtraTabPage page = Tabs(form).TabPages.Cast<XtraTabPage>().Last();
+                    Assert.Equal("Sheet " + kind[1], page.Text);
+                    DevExpress.XtraGrid.GridControl grid = (DevExpress.XtraGrid.GridControl)Ui.Get(page.Controls[0], "gridcontrol");
+                    Assert.Same(Ui.Table(kind[2]), ((BindingSource)grid.DataSource).DataSource);
+                }
+
+                NewDocument(form, "Plan", "ganttcheck");
+                Assert.Equal(1, (int)Ui.Table("Fichiers").Select("Type = 'gantt'").Single()["DefaultId"]);
+                Assert.IsType<Gantt>(Tabs(form).TabPages.Cast<XtraTabPage>().Last().Controls[0]);
+
+                string notes = Ui.TempFile("notes.txt");
+                File.WriteAllText(notes, "notes");
+                Ui.AnswerFile(notes);
+                NewDocument(form, "Notes", "externalcheck");
+                DataRow external = Ui.Table("Fichiers").Select("Type = 'external'").Single();
+                Assert.Equal(notes, Ui.Table((string)external["Filename"]).Rows[0]["File"]);
+                Tree(form).SetFocusedNode(Tree(form).FindNodeByFieldValue("Type", "external"));
+                Ui.ShellOpens(() => Ui.Call(form, "ListeDuProjet_MouseDoubleClick", null, null));
+            });
+        }
     }
 }

@@ -7,6 +7,7 @@ using System.Runtime.ExceptionServices;
 using System.Threading;
 using System.Windows.Forms;
 using ProjectManagementStudio;
+using Xunit;
 
 [assembly: Xunit.CollectionBehavior(DisableTestParallelization = true)]
 
@@ -141,6 +142,16 @@ namespace ProjectManagementStudio.Tests
                     yield return inner;
                 }
             }
+        }
+
+        /// <summary>
+        /// Runs a handler that hands a file or an address to the shell. This Mono has no program
+        /// to open documents with, so Process.Start throws; the trace shows the call was made.
+        /// </summary>
+        public static void ShellOpens(Action handler)
+        {
+            System.ComponentModel.Win32Exception refused = Assert.Throws<System.ComponentModel.Win32Exception>(handler);
+            Assert.Contains("System.Diagnostics.Process.Start", refused.StackTrace);
         }
 
         public static string TempFile(string name)
