@@ -183,5 +183,62 @@ namespace ProjectManagementStudio.Tests
                 Ui.ShellOpens(() => Ui.Call(form, "ListeDuProjet_MouseDoubleClick", null, null));
             });
         }
+    
+        /// <summary>
+        /// The project tree: New folder, a document inside it, the refusal to delete a folder that
+        /// still holds entries, a drag that moves the document, a double-click that opens its
+        /// tab once, the tab's close button, and Delete.
+        /// </summary>
+        [Fact]
+        public void ProjectTreeFoldersDocumentsAndTabs()
+        {
+            Ui.Run(() =>
+            {
+                ProjectForm form = MainWindow.Build();
+                form.Show();
+                Ui.NewProject(form, "Tree", Ui.TempFile("Tree.mms"));
+                DevExpress.XtraTreeList.TreeList tree = Tree(form);
+                Ui.Call(form, "newFolderToolStripMenuItem_Click", null, null);
+                DataRow folder = Ui.Table("Fichiers").Select("Files = 'New Folder'").Single();
+                Assert.Equal(1, folder["ParentId"]);
+                tree.SetFocusedNode(tree.FindNodeByKeyID(folder["Id"]));
+                NewDocument(form, "Risks", "riskcheck");
+                DataRow risks = Ui.Table("Fichiers").Select("Files = 'Risks'").Single();
+                Assert.Equal(folder["Id"], risks["ParentId"]);
+
+                tree.SetFocusedNode(tree.FindNodeByKeyID(folder["Id"]));
+                Func<string> refusal = Ui.AnswerMessage(DialogResult.OK);
+                Ui.Call(form, "Delete_Click", null, null);
+                Assert.Equal("Cannot delete this directory before deleting each item inside", refusal());
+                Assert.Equal(DataRowState.Added, folder.RowState);
+
+                Ui.Set(tree, "dragged", tree.FindNodeByKeyID(risks["Id"]));
+                DevExpress.XtraTreeList.Nodes.TreeListNode wbs = tree.FindNodeByFieldValue("Filename", "WBS.wbs");
+                System.Drawing.Point onWbs = tree.PointToScreen(new System.Drawing.Point(wbs.Bounds.X + 5, wbs.Bounds.Y + 5));
+                Ui.Call(tree, "OnDragDrop", new DragEventArgs(null, 0, onWbs.X, onWbs.Y, DragDropEffects.Move, DragDropEffects.Move));
+                Assert.Equal(wbs.GetDisplayText("Id"), risks["ParentId"].ToString());
+                System.Drawing.Point onRoot = tree.PointToScreen(new System.Drawing.Point(tree.Nodes[0].Bounds.X + 5, tree.Nodes[0].Bounds.Y + 5));
+                Ui.Set(tree, "dragged", tree.FindNodeByKeyID(risks["Id"]));
+                Ui.Call(tree, "OnDragDrop", new DragEventArgs(null, 0, onRoot.X, onRoot.Y, DragDropEffects.Move, DragDropEffects.Move));
+                Assert.Equal(wbs.GetDisplayText("Id"), risks["ParentId"].ToString());
+
+                Tabs(form).TabPages.Clear();
+                for (int click = 0; click < 2; click++)
+                {
+                    tree.SetFocusedNode(tree.FindNodeByKeyID(risks["Id"]));
+                    Ui.Call(form, "ListeDuProjet_MouseDoubleClick", null, null);
+                }
+                XtraTabPage page = Tabs(form).TabPages.Cast<XtraTabPage>().Single();
+                Assert.Same(page, Tabs(form).SelectedTabPage);
+                System.Drawing.Rectangle header = Tabs(form).GetTabRect(0);
+                Ui.Call(Tabs(form), "OnMouseDown", new MouseEventArgs(MouseButtons.Left, 1, header.Right - 10, header.Top + header.Height / 2, 0));
+                Assert.Empty(Tabs(form).TabPages);
+
+                tree.SetFocusedNode(tree.FindNodeByKeyID(risks["Id"]));
+                Ui.Call(form, "Delete_Click", null, null);
+                Assert.Equal(DataRowState.Detached, risks.RowState);
+                form.Hide();
+            });
+        }
     }
 }
