@@ -40,6 +40,7 @@ namespace ProjectManagementStudio
             this.productname.Location = new System.Drawing.Point(20, 20);
             this.productname.Name = "productname";
             this.productname.TabIndex = 0;
+            this.productname.Text = "Project Management Studio";
             // 
             // version
             // 

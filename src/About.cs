@@ -11,8 +11,7 @@ namespace ProjectManagementStudio
         public About()
         {
             InitializeComponent();
-            productname.Text = Application.ProductName;
-            version.Text = "Version " + Application.ProductVersion;
+            version.Text = "Version " + typeof(About).Assembly.GetName().Version;
         }
 
         /// <summary>

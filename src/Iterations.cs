@@ -10,12 +10,12 @@ namespace ProjectManagementStudio
     public partial class Iterations : Form
     {
         DataTable dt;
-        BindingSource bs = new BindingSource();
 
         public Iterations(DataTable dt)
         {
             InitializeComponent();
             this.dt = dt;
+            BindingSource bs = new BindingSource();
             bs.DataSource = Singleton.myDataSet.Tables["Iterations"];
             IterationGrid.DataSource = bs;
             Singleton.myDataSet.Tables["Iterations"].TableNewRow += new DataTableNewRowEventHandler(Iterations_TableNewRow);
@@ -31,9 +31,8 @@ namespace ProjectManagementStudio
 
         private void Iterations_FormClosing(object sender, FormClosingEventArgs e)
         {
-            // Pushes a pending cell edit and a new row into the table before the dialog goes.
+            // Pushes a pending cell edit into the row before the dialog goes.
             IterationGrid.CommitEdit((DataGridViewDataErrorContexts)0);
-            bs.EndEdit();
             Singleton.myDataSet.Tables["Iterations"].TableNewRow -= new DataTableNewRowEventHandler(Iterations_TableNewRow);
         }
     }

@@ -240,5 +240,83 @@ namespace ProjectManagementStudio.Tests
                 form.Hide();
             });
         }
+    
+        /// <summary>
+        /// Human Resources: a new person gets a uid, cost 100 and 100 %; closing fills the
+        /// blank cells. Iterations: a new one gets a uid and today as start and end.
+        /// </summary>
+        [Fact]
+        public void PeopleAndIterationsGetTheirDefaults()
+        {
+            Ui.Run(() =>
+            {
+                ProjectForm form = MainWindow.Build();
+                Ui.NewProject(form, "Team", Ui.TempFile("Team.mms"));
+                Ui.Answer("PeopleManagement", dialog =>
+                {
+                    DataRow person = Ui.Table("People").NewRow();
+                    person["Name"] = "Ann";
+                    Ui.Table("People").Rows.Add(person);
+                    DataRow blank = Ui.Table("People").NewRow();
+                    blank["Cost"] = DBNull.Value;
+                    Ui.Table("People").Rows.Add(blank);
+                    dialog.Close();
+                });
+                Ui.Call(form, "HR_ItemClick", null, null);
+                DataRow ann = Ui.Table("People").Rows[0];
+                Assert.Equal(new object[] { "Ann", "Position", 100, "Team", 100 }, ann.ItemArray.Take(5).ToArray());
+                Assert.True(Guid.TryParse((string)ann["uid"], out Guid uid));
+                Assert.Equal(new object[] { "Person", "Position", 0, "Team", 100 }, Ui.Table("People").Rows[1].ItemArray.Take(5).ToArray());
+
+                Ui.Answer("Iterations", dialog =>
+                {
+                    DataRow iteration = Ui.Table("Iterations").NewRow();
+                    iteration["Name"] = "Sprint 1";
+                    Ui.Table("Iterations").Rows.Add(iteration);
+                    dialog.Close();
+                });
+                Ui.Call(form, "IterationMenu_ItemClick", null, null);
+                DataRow sprint = Ui.Table("Iterations").Rows.Cast<DataRow>().Single();
+                Assert.Equal("Sprint 1", sprint["Name"]);
+                Assert.Equal(DateTime.Today, sprint["Start"]);
+                Assert.Equal(DateTime.Today, sprint["End"]);
+                Assert.True(Guid.TryParse((string)sprint["uid"], out uid));
+            });
+        }
+
+        /// <summary>
+        /// About shows the About dialog; Help hands the help address to the shell; closing the
+        /// window with a project open asks to save: Cancel keeps it open, Yes saves and closes.
+        /// </summary>
+        [Fact]
+        public void AboutHelpAndClosingTheWindow()
+        {
+            Ui.Run(() =>
+            {
+                ProjectForm form = MainWindow.Build();
+                string shown = null;
+                Ui.Answer("About", about =>
+                {
+                    shown = ((Label)Ui.Get(about, "productname")).Text;
+                    about.Close();
+                });
+                Ui.Call(form, "About_ItemClick", null, null);
+                Assert.Equal("Project Management Studio", shown);
+                Ui.ShellOpens(() => Ui.Call(form, "Help_ItemClick", null, null));
+
+                string path = Ui.TempFile("Close.mms");
+                form.Show();
+                Ui.NewProject(form, "Close", path);
+                Ui.Table("People").Rows.Add("Ann", "Dev", 300, "Core", 80, "ann-uid");
+                Ui.AnswerMessage(DialogResult.Cancel);
+                form.Close();
+                Assert.False(form.IsDisposed);
+                Assert.DoesNotContain("ann-uid", File.ReadAllText(path));
+                Ui.AnswerMessage(DialogResult.Yes);
+                form.Close();
+                Assert.True(form.IsDisposed);
+                Assert.Contains("ann-uid", File.ReadAllText(path));
+            });
+        }
     }
 }
