@@ -121,5 +121,132 @@ namespace ProjectManagementStudio.Tests
                 Assert.Equal(10, Ui.Get(wbs, "police_size"));
             });
         }
+    
+        /// <summary>
+        /// Add puts a child under the focused task; Delete refuses a task with children, and
+        /// takes a leaf's rows in the five tables and its assignments with it.
+        /// </summary>
+        [Fact]
+        public void AddAndDeleteTasks()
+        {
+            Ui.Run(() =>
+            {
+                WBScontrol wbs = Project(out DataTable tasks);
+                Focus(wbs, 3);
+                Ui.Call(wbs, "addToolStripMenuItem_Click", null, null);
+                Assert.Equal(3, Task(tasks, 6)["RefId"]);
+                Assert.Equal("New_task", Task(tasks, 6)["Task"]);
+
+                string[] tables = { "Cost", "Risk", "ToDo", "Decisions", "Quality" };
+                foreach (string table in tables)
+                {
+                    Ui.Table(table).Rows.Add(Ui.Table(table).NewRow().ItemArray.Take(Ui.Table(table).Columns.Count - 1).Concat(new object[] { 4 }).ToArray());
+                    Ui.Table(table).Rows.Add(Ui.Table(table).NewRow().ItemArray.Take(Ui.Table(table).Columns.Count - 1).Concat(new object[] { 5 }).ToArray());
+                }
+                Worker worker = (Worker)tasks.Rows[0]["Worker"];
+                worker.wl.Add(new WorkerElement(4));
+                worker.wl.Add(new WorkerElement(5));
+
+                Focus(wbs, 2);
+                Func<string> refusal = Ui.AnswerMessage(DialogResult.OK);
+                Ui.Call(wbs, "deleteToolStripMenuItem_Click", null, null);
+                Assert.Equal("Cannot delete this node before deleting each item inside", refusal());
+                Assert.Single(tasks.Select("Id = 2"));
+
+                Focus(wbs, 4);
+                Ui.Call(wbs, "deleteToolStripMenuItem_Click", null, null);
+                Assert.Empty(tasks.Select("Id = 4"));
+                foreach (string table in tables)
+                {
+                    Assert.Equal(5, Ui.Table(table).Rows.Cast<DataRow>().Single()["TaskId"]);
+                }
+                Assert.Equal(5, worker.wl.Single().TaskId);
+            });
+        }
+
+        /// <summary>
+        /// Dragging A1 from A to B: both parents take their children's earliest start and
+        /// latest end.
+        /// </summary>
+        [Fact]
+        public void DraggedTaskMovesItsParentsDates()
+        {
+            Ui.Run(() =>
+            {
+                WBScontrol wbs = Project(out DataTable tasks);
+                Assert.Equal(Monday.AddDays(11), Task(tasks, 2)["DateEnd"]);
+                TreeList tree = wbs.WBSTree;
+                Focus(wbs, 4);
+                Ui.Set(tree, "dragged", tree.FocusedNode);
+                Rectangle onB = tree.FindNodeByKeyID(3).Bounds;
+                Point drop = tree.PointToScreen(new Point(onB.X + 5, onB.Y + 5));
+                Ui.Call(tree, "OnDragDrop", new DragEventArgs(null, 0, drop.X, drop.Y, DragDropEffects.Move, DragDropEffects.Move));
+                Assert.Equal(3, Task(tasks, 4)["RefId"]);
+                Assert.Equal(new object[] { Monday.AddDays(7), Monday.AddDays(8) }, new[] { Task(tasks, 2)["DateStart"], Task(tasks, 2)["DateEnd"] });
+                Assert.Equal(new object[] { Monday, Monday.AddDays(11) }, new[] { Task(tasks, 3)["DateStart"], Task(tasks, 3)["DateEnd"] });
+            });
+        }
+
+        /// <summary>
+        /// The roll-up of actual dates and states: a parent is started once a child is, from
+        /// the earliest actual start, and finished only once all are, at the latest end.
+        /// </summary>
+        [Fact]
+        public void ParentsFollowTheirChildrensStates()
+        {
+            Ui.Run(() =>
+            {
+                Project(out DataTable tasks);
+                DataRow a1 = Task(tasks, 4);
+                a1["DateStarted"] = Monday.AddDays(1);
+                a1["DateEnded"] = Monday.AddDays(3);
+                a1["Started"] = true;
+                Assert.True((bool)Task(tasks, 2)["Started"]);
+                Assert.Equal(Monday.AddDays(1), Task(tasks, 2)["DateStarted"]);
+                a1["Finished"] = true;
+                Assert.False((bool)Task(tasks, 2)["Finished"]);
+                DataRow a2 = Task(tasks, 5);
+                a2["Started"] = true;
+                a2["DateEnded"] = Monday.AddDays(9);
+                a2["Finished"] = true;
+                Assert.True((bool)Task(tasks, 2)["Finished"]);
+                Assert.Equal(Monday.AddDays(9), Task(tasks, 2)["DateEnded"]);
+                a1["Started"] = false;
+                a2["Started"] = false;
+                Assert.False((bool)Task(tasks, 2)["Started"]);
+            });
+        }
+
+        /// <summary>
+        /// Task Board writes export.html with the task's card and one card a sub-task, then
+        /// hands it to the shell.
+        /// </summary>
+        [Fact]
+        public void TaskBoardWritesTheCards()
+        {
+            Ui.Run(() =>
+            {
+                WBScontrol wbs = Project(out DataTable tasks);
+                ((Worker)tasks.Rows[0]["Worker"]).wl.Add(new WorkerElement(4) { uid = "ann-uid", ChargeInManDay = 3 });
+                Ui.Table("People").Rows.Add("Ann", "Dev", 300, "Core", 80, "ann-uid");
+                string before = Environment.CurrentDirectory;
+                Environment.CurrentDirectory = Path.GetDirectoryName(Ui.TempFile("x"));
+                try
+                {
+                    Focus(wbs, 2);
+                    Ui.ShellOpens(() => Ui.Call(wbs, "radiatorBoardToolStripMenuItem_Click", null, null));
+                    string html = File.ReadAllText("export.html");
+                    Assert.Contains("<font size=\"+3\">A</font>", html);
+                    Assert.Contains("#4 - A1", html);
+                    Assert.Contains("Ann - 3md", html);
+                    Assert.Contains("#5 - A2", html);
+                    Assert.DoesNotContain("#3 - B", html);
+                }
+                finally
+                {
+                    Environment.CurrentDirectory = before;
+                }
+            });
+        }
     }
 }
