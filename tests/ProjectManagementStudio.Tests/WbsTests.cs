@@ -67,6 +67,11 @@ namespace ProjectManagementStudio.Tests
             return (T)Ui.Get(dialog, name);
         }
 
+        static void Tab(EditWBS dialog, string page)
+        {
+            Field<DevExpress.XtraTab.XtraTabControl>(dialog, "xtraTabControl1").SelectedTabPage = Field<DevExpress.XtraTab.XtraTabPage>(dialog, page);
+        }
+
         static void Click(EditWBS dialog, string button)
         {
             Field<Button>(dialog, button).PerformClick();
@@ -246,6 +251,118 @@ namespace ProjectManagementStudio.Tests
                 {
                     Environment.CurrentDirectory = before;
                 }
+            });
+        }
+    
+        /// <summary>
+        /// The Task tab: Save writes the row and the parents' dates follow; Cancel writes
+        /// nothing, and opening and cancelling leaves the revision date alone.
+        /// </summary>
+        [Fact]
+        public void TaskTabSavesAndCancels()
+        {
+            Ui.Run(() =>
+            {
+                WBScontrol wbs = Project(out DataTable tasks);
+                Task(tasks, 4)["Revision"] = Monday;
+                string days = null;
+                Edit(wbs, 4, dialog =>
+                {
+                    Field<TextBox>(dialog, "TaskName").Text = "Plans";
+                    Field<DateEdit>(dialog, "DateEnd").DateTime = Monday.AddDays(18);
+                    days = Field<Label>(dialog, "numberbdate").Text;
+                    Field<CheckBox>(dialog, "checkstart").Checked = true;
+                    Field<NumericUpDown>(dialog, "bvalue").Value = 40;
+                    Click(dialog, "button1");
+                });
+                Assert.Equal("14 Buisness Days", days);
+                DataRow row = Task(tasks, 4);
+                Assert.Equal(new object[] { "Plans", Monday.AddDays(18), true, 40 }, new[] { row["Task"], row["DateEnd"], row["Started"], row["BusinessValue"] });
+                Assert.Equal(Monday.AddDays(18), Task(tasks, 2)["DateEnd"]);
+                Assert.Equal(Monday.AddDays(18), Task(tasks, 1)["DateEnd"]);
+                Assert.True((bool)Task(tasks, 1)["Started"]);
+
+                Edit(wbs, 4, dialog =>
+                {
+                    Field<TextBox>(dialog, "TaskName").Text = "Other";
+                    Field<DateEdit>(dialog, "DateStart").DateTime = Monday.AddDays(1);
+                    Click(dialog, "Cancel");
+                });
+                Assert.Equal(new object[] { "Plans", Monday, Monday }, new[] { row["Task"], row["DateStart"], row["Revision"] });
+            });
+        }
+
+        /// <summary>
+        /// The Dependency tab: a task picked by id, an unknown id refused and the spinner back on
+        /// the picked task, a relation that the monitor checks, and the saved relation comes back
+        /// checked.
+        /// </summary>
+        [Fact]
+        public void DependencyTabAddsCheckedRelations()
+        {
+            Ui.Run(() =>
+            {
+                WBScontrol wbs = Project(out DataTable tasks);
+                string refusal = null, monitor = null;
+                Edit(wbs, 4, dialog =>
+                {
+                    Tab(dialog, "Dependency");
+                    Field<NumericUpDown>(dialog, "TaskI").Value = 3;
+                    Func<string> message = Ui.AnswerMessage(DialogResult.OK);
+                    Field<NumericUpDown>(dialog, "TaskI").Value = 99;
+                    refusal = message() + " " + Field<NumericUpDown>(dialog, "TaskI").Value;
+                    Field<ComboBox>(dialog, "RelationTy").SelectedItem = TaskLinkType.FinishToStart;
+                    Click(dialog, "Add");
+                    Field<CheckBox>(dialog, "checkstart").Checked = true;
+                    monitor = Field<RichTextBox>(dialog, "textmonitor").Text;
+                    Click(dialog, "button1");
+                });
+                Assert.Equal("Task not found 3", refusal);
+                Assert.Equal("Warning: Task is planned to be started before the end of Task #3 B (" + Monday.AddDays(18) + ")\nError: This Task cannot be started before the end of Task #3 B (" + Monday.AddDays(18) + ")\n", monitor);
+                RelationTaskStruct saved = ((RelationTask)Task(tasks, 4)["Relation"]).Relation.Single();
+                Assert.Equal(new object[] { 3, TaskLinkType.FinishToStart, "B" }, new object[] { saved.id, saved.relation, saved.name });
+                int reopened = 0;
+                Edit(wbs, 4, dialog =>
+                {
+                    reopened = Field<CheckedListBox>(dialog, "RelationList").CheckedItems.Count;
+                    Click(dialog, "Cancel");
+                });
+                Assert.Equal(1, reopened);
+            });
+        }
+
+        /// <summary>
+        /// The monitor's rules for the other relation types: a warning when the planned date
+        /// comes before the related task's, an error when this task is marked started or
+        /// finished before the related task.
+        /// </summary>
+        [Fact]
+        public void RelationRulesWarnAndErr()
+        {
+            Ui.Run(() =>
+            {
+                WBScontrol wbs = Project(out DataTable tasks);
+                string[] monitors = new string[3];
+                Edit(wbs, 5, dialog =>
+                {
+                    CheckedListBox relations = Field<CheckedListBox>(dialog, "RelationList");
+                    TaskLinkType[] types = { TaskLinkType.FinishToFinish, TaskLinkType.StartToStart, TaskLinkType.StartToFinish };
+                    Field<DateEdit>(dialog, "DateEnd").DateTime = Monday.AddDays(10);
+                    Field<CheckBox>(dialog, "checkstart").Checked = true;
+                    Field<CheckBox>(dialog, "checkfinish").Checked = true;
+                    for (int i = 0; i < types.Length; i++)
+                    {
+                        relations.Items.Clear();
+                        relations.Items.Add(new RelationTaskStruct { id = 3, name = "B", relation = types[i] }, true);
+                        Ui.Call(dialog, "checkrelationdate");
+                        monitors[i] = Field<RichTextBox>(dialog, "textmonitor").Text;
+                    }
+                    Click(dialog, "Cancel");
+                });
+                string end = " (" + Monday.AddDays(18) + ")\n", start = " (" + Monday.AddDays(14) + ")\n";
+                Assert.Equal("Warning: Task is planned to be finished before Task #3 B" + end + "Error: This Task cannot be ended before Task #3 B" + end, monitors[0]);
+                Assert.Equal("Warning: Task is planned to be started before the beginning of Task #3 B" + start + "Error: This Task cannot be started before the beginning of Task #3 B" + start, monitors[1]);
+                Assert.Equal("Warning: Task is planned to be finished before the beginning of Task #3 B" + start + "Error: This Task cannot be finished before the beginning of Task #3 B" + start, monitors[2]);
             });
         }
     }
