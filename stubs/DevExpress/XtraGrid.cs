@@ -1,5 +1,5 @@
 // Stand-in for DevExpress.XtraGrid: a DataGridView whose columns are generated from the bound
-// fields, and a GridView that hides the rows that don't match a column's FilterInfo, for a
+// fields, and a GridView that shows only the rows that match a column's FilterInfo, for a
 // DataTable and for a list of objects alike.
 using System;
 using System.Collections;
@@ -17,6 +17,7 @@ namespace DevExpress.XtraGrid
     public class GridControl : DataGridView
     {
         private BaseView mainView;
+        private object source;
 
         public GridControl()
         {
@@ -41,15 +42,24 @@ namespace DevExpress.XtraGrid
 
         public new object DataSource
         {
-            get { return base.DataSource; }
+            get { return source; }
             set
             {
+                source = value;
                 base.DataSource = value;
                 if (mainView != null)
                 {
                     mainView.ApplyFilter();
                 }
             }
+        }
+
+        /// <summary>
+        /// Shows a filtered copy of the list while DataSource stays the caller's.
+        /// </summary>
+        internal void ShowList(object list)
+        {
+            base.DataSource = list;
         }
     }
 }
@@ -141,6 +151,8 @@ namespace DevExpress.XtraGrid.Views.Grid
 
     public class GridView : BaseView
     {
+        private BindingSource shown;
+
         public GridView()
         {
             OptionsView = new GridOptionsView(this);
@@ -160,11 +172,14 @@ namespace DevExpress.XtraGrid.Views.Grid
             get { return SelectedRows().Count; }
         }
 
+        /// <summary>
+        /// Removes the selected rows' items from the bound list.
+        /// </summary>
         public void DeleteSelectedRows()
         {
             foreach (DataGridViewRow row in SelectedRows())
             {
-                GridControl.Rows.Remove(row);
+                ((IList)GridControl.DataSource).Remove(row.DataBoundItem);
             }
         }
 
@@ -192,7 +207,6 @@ namespace DevExpress.XtraGrid.Views.Grid
                     KeyPress(this, e);
                 }
             };
-            grid.DataBindingComplete += delegate { ApplyFilter(); };
         }
 
         private string FilterString()
@@ -209,26 +223,52 @@ namespace DevExpress.XtraGrid.Views.Grid
         }
 
         /// <summary>
-        /// Hides the rows that do not match the columns' filters. Binding is suspended only
-        /// while a row's visibility changes, since the current row can't be hidden otherwise.
+        /// A source that filters itself (a DataView) takes the filter. A list of objects is
+        /// shown through a copy that holds only the matching items, refilled when the list
+        /// changes; the row the user moves to becomes the list's current item.
         /// </summary>
         internal override void ApplyFilter()
         {
+            BindingSource source = GridControl == null ? null : GridControl.DataSource as BindingSource;
             string filter = FilterString();
-            if (GridControl == null || GridControl.DataSource == null || filter.Length == 0)
+            if (source == null || filter.Length == 0)
             {
                 return;
             }
-            foreach (DataGridViewRow row in GridControl.Rows)
+            if (source.SupportsFiltering)
             {
-                if (!row.IsNewRow && row.DataBoundItem != null && row.Visible != Matches(row.DataBoundItem, filter))
+                source.Filter = filter;
+                return;
+            }
+            if (shown == null)
+            {
+                shown = new BindingSource();
+                source.ListChanged += delegate { Refill(source); };
+                GridControl.CurrentCellChanged += delegate
                 {
-                    CurrencyManager manager = (CurrencyManager)GridControl.BindingContext[GridControl.DataSource];
-                    manager.SuspendBinding();
-                    row.Visible = !row.Visible;
-                    manager.ResumeBinding();
+                    if (GridControl.CurrentRow != null && GridControl.CurrentRow.DataBoundItem != null)
+                    {
+                        source.Position = source.IndexOf(GridControl.CurrentRow.DataBoundItem);
+                    }
+                };
+                Refill(source);
+                GridControl.ShowList(shown);
+                return;
+            }
+            Refill(source);
+        }
+
+        private void Refill(BindingSource source)
+        {
+            IList matching = (IList)Activator.CreateInstance(typeof(List<>).MakeGenericType(ListBindingHelper.GetListItemType(source.List)));
+            foreach (object item in source)
+            {
+                if (Matches(item, FilterString()))
+                {
+                    matching.Add(item);
                 }
             }
+            shown.DataSource = matching;
         }
 
         /// <summary>

@@ -20,6 +20,7 @@ namespace ProjectManagementStudio.Tests
     static class Ui
     {
         static readonly BlockingCollection<Action> work = new BlockingCollection<Action>();
+        static Exception answerError;
 
         static Ui()
         {
@@ -55,6 +56,8 @@ namespace ProjectManagementStudio.Tests
                 }
             });
             done.Wait();
+            error = error ?? answerError;
+            answerError = null;
             if (error != null)
             {
                 ExceptionDispatchInfo.Capture(error).Throw();
@@ -77,7 +80,15 @@ namespace ProjectManagementStudio.Tests
                     {
                         timer.Stop();
                         timer.Dispose();
-                        answer(open);
+                        try
+                        {
+                            answer(open);
+                        }
+                        catch (Exception e)
+                        {
+                            answerError = e;
+                            open.Close();
+                        }
                         return;
                     }
                 }

@@ -365,5 +365,91 @@ namespace ProjectManagementStudio.Tests
                 Assert.Equal("Warning: Task is planned to be finished before the beginning of Task #3 B" + start + "Error: This Task cannot be finished before the beginning of Task #3 B" + start, monitors[2]);
             });
         }
+    
+        static void AnswerFiles(string path, string description)
+        {
+            Ui.Answer("EditFiles", files =>
+            {
+                ((TextBox)Ui.Get(files, "path")).Text = path;
+                ((TextBox)Ui.Get(files, "descriptiontext")).Text = description;
+                ((Button)Ui.Get(files, "ok")).PerformClick();
+            });
+        }
+
+        /// <summary>
+        /// The Description tab: the files list's Add, Edit, Delete and Open through EditFiles,
+        /// and the revision date, which only the user's edit of the summary moves to today.
+        /// </summary>
+        [Fact]
+        public void DescriptionTabFilesAndRevision()
+        {
+            Ui.Run(() =>
+            {
+                WBScontrol wbs = Project(out DataTable tasks);
+                Task(tasks, 4)["Revision"] = Monday;
+                string opened = null;
+                Edit(wbs, 4, dialog =>
+                {
+                    Tab(dialog, "Description");
+                    opened = Field<Label>(dialog, "revisiondate").Text;
+                    ListView files = Field<ListView>(dialog, "descrfiles");
+                    files.Items.Clear();
+                    Ui.Set(dialog, "DescrArray", new System.Collections.Generic.List<DescriptionFilesStruct>());
+                    AnswerFiles("/docs/spec.txt", "Spec");
+                    Ui.Call(dialog, "AddMenu_Click", null, null);
+                    AnswerFiles("/docs/plan.txt", "Plan");
+                    Ui.Call(dialog, "AddMenu_Click", null, null);
+                    files.Items[0].Selected = true;
+                    AnswerFiles("/docs/spec2.txt", "Spec 2");
+                    Ui.Call(dialog, "modifyToolStripMenuItem_Click", null, null);
+                    files.Items[0].Selected = true;
+                    Ui.ShellOpens(() => Ui.Call(dialog, "openToolStripMenuItem_Click", null, null));
+                    files.Items[0].Selected = true;
+                    Ui.Call(dialog, "deleteToolStripMenuItem_Click", null, null);
+                    Field<RichTextBox>(dialog, "summary").Text = "New summary";
+                    Click(dialog, "button1");
+                });
+                Assert.Equal("Revision Date: " + Monday.ToShortDateString(), opened);
+                DescriptionFilesStruct kept = ((DescriptionFiles)Task(tasks, 4)["DescriptionFiles"]).Files.Single();
+                Assert.Equal(new object[] { "spec2.txt", "/docs/spec2.txt", "Spec 2" }, new object[] { kept.name, kept.url, kept.description });
+                Assert.Equal("New summary", Task(tasks, 4)["Summary"]);
+                Assert.Equal(DateTime.Today, Task(tasks, 4)["Revision"]);
+            });
+        }
+
+        /// <summary>
+        /// The Quality tab (the Risks, Decisions, ToDo and Cost tabs work alike): only this
+        /// task's rows show, a new row gets this task's TaskId and defaults, and Delete Row
+        /// removes the selected row.
+        /// </summary>
+        [Fact]
+        public void GridTabsShowAndAddThisTasksRows()
+        {
+            Ui.Run(() =>
+            {
+                WBScontrol wbs = Project(out DataTable tasks);
+                DataTable quality = Ui.Table("Quality");
+                quality.Rows.Add(false, false, false, "Other task's test", null, null, null, null, null, 5);
+                DataRow mine = quality.Rows.Add(false, false, false, "This task's test", null, null, null, null, null, 4);
+                string[] shown = null;
+                DataRow added = null;
+                Edit(wbs, 4, dialog =>
+                {
+                    Tab(dialog, "Quality");
+                    DataGridView grid = Field<DataGridView>(dialog, "qualitygrid");
+                    shown = grid.Rows.Cast<DataGridViewRow>().Where(row => row.Visible && !row.IsNewRow).Select(row => (string)row.Cells["Test"].Value).ToArray();
+                    added = quality.NewRow();
+                    quality.Rows.Add(added);
+                    grid.ClearSelection();
+                    grid.Rows[0].Cells["Test"].Selected = true;
+                    Ui.Call(dialog, "EditWBSQuality_Click", null, null);
+                    Click(dialog, "button1");
+                });
+                Assert.Equal(new[] { "This task's test" }, shown);
+                Assert.Equal(new object[] { 4, false, false, false, DateTime.Today, DateTime.Today }, new[] { added["TaskId"], added["Tested"], added["Pass"], added["Fail"], added["When"], added["TestDate"] });
+                Assert.Equal(DataRowState.Detached, mine.RowState);
+                Assert.Equal(new object[] { 5, 4 }, quality.Rows.Cast<DataRow>().Select(row => row["TaskId"]).ToArray());
+            });
+        }
     }
 }
