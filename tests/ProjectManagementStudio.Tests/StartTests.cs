@@ -1,6 +1,5 @@
 using System;
 using System.IO;
-using System.Threading;
 using System.Windows.Forms;
 using Xunit;
 
@@ -17,34 +16,24 @@ namespace ProjectManagementStudio.Tests
         {
             string folder = Path.GetDirectoryName(Ui.TempFile("x"));
             string before = Environment.CurrentDirectory;
-            bool disposed = false;
             int asked = 0;
-            Exception error = null;
-            // Its own thread: Application.Exit in the refusal ends that thread's message loops.
-            Thread thread = new Thread(() =>
+            bool disposed = false;
+            Ui.Run(() =>
             {
-                try
+                Environment.CurrentDirectory = folder;
+                Ui.Answer("PopUp", popup =>
                 {
-                    Environment.CurrentDirectory = folder;
-                    Ui.Answer("PopUp", popup =>
-                    {
-                        asked++;
-                        ((TextBox)Ui.Get(popup, "email")).Text = "someone@example.org";
-                        ((TextBox)Ui.Get(popup, "code")).Text = "ABCD-1234";
-                        ((Button)Ui.Get(popup, "ok")).PerformClick();
-                    });
-                    disposed = new ProjectForm().IsDisposed;
-                }
-                catch (Exception e)
-                {
-                    error = e;
-                }
+                    asked++;
+                    ((TextBox)Ui.Get(popup, "email")).Text = "someone@example.org";
+                    ((TextBox)Ui.Get(popup, "code")).Text = "ABCD-1234";
+                    ((Button)Ui.Get(popup, "ok")).PerformClick();
+                });
+                disposed = new ProjectForm().IsDisposed;
+                // Takes the quit message of the refusal's Application.Exit, which would end
+                // the next test's first dialog.
+                Application.DoEvents();
+                Environment.CurrentDirectory = before;
             });
-            thread.SetApartmentState(ApartmentState.STA);
-            thread.Start();
-            thread.Join();
-            Environment.CurrentDirectory = before;
-            Assert.Null(error);
             Assert.Equal(1, asked);
             Assert.True(disposed);
             Assert.False(File.Exists(Path.Combine(folder, "licence.lic")));

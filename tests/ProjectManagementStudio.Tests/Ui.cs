@@ -2,6 +2,7 @@ using System;
 using System.Collections.Concurrent;
 using System.Data;
 using System.IO;
+using System.Linq;
 using System.Reflection;
 using System.Runtime.ExceptionServices;
 using System.Threading;
@@ -52,6 +53,11 @@ namespace ProjectManagementStudio.Tests
                 }
                 finally
                 {
+                    // Windows a test leaves open would ask to save when another test exits.
+                    foreach (Form open in new System.Collections.Generic.List<Form>(Application.OpenForms.Cast<Form>()))
+                    {
+                        open.Dispose();
+                    }
                     done.Set();
                 }
             });
