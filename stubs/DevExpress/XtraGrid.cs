@@ -268,6 +268,8 @@ namespace DevExpress.XtraGrid.Views.Grid
                     matching.Add(item);
                 }
             }
+            // Mono's grid keeps the old position over the new list, so it starts at the top.
+            shown.Position = 0;
             shown.DataSource = matching;
         }
 

@@ -451,5 +451,108 @@ namespace ProjectManagementStudio.Tests
                 Assert.Equal(new object[] { 5, 4 }, quality.Rows.Cast<DataRow>().Select(row => row["TaskId"]).ToArray());
             });
         }
+    
+        /// <summary>
+        /// The Resources tab: Add assigns the chosen person with the task's work days, the
+        /// occupation follows the charge, Check finds the person overbooked, Delete removes the
+        /// current assignment; the grid shows this task's assignments only.
+        /// </summary>
+        [Fact]
+        public void ResourcesTabAssignsAndChecksPeople()
+        {
+            Ui.Run(() =>
+            {
+                WBScontrol wbs = Project(out DataTable tasks);
+                Ui.Table("People").Rows.Add("Ann", "Dev", 300, "Core", 50, "ann-uid");
+                Ui.Table("People").Rows.Add("Bob", "QA", 200, "Core", 100, "bob-uid");
+                Worker worker = (Worker)tasks.Rows[0]["Worker"];
+                worker.wl.Add(new WorkerElement(5) { uid = "bob-uid", ChargeInManDay = 1, workday = 1 });
+                string monitor = null;
+                int shown = 0;
+                Edit(wbs, 4, dialog =>
+                {
+                    Tab(dialog, "HR");
+                    Field<ComboBox>(dialog, "peoplecombo").SelectedIndex = 0;
+                    Click(dialog, "addhr");
+                    WorkerElement ann = worker.wl.Last();
+                    ann.ChargeInManDay = 6;
+                    Click(dialog, "check");
+                    monitor = Field<RichTextBox>(dialog, "textmonitor").Text;
+                    shown = Field<DataGridView>(dialog, "gridhr").Rows.Count;
+                    Field<ComboBox>(dialog, "peoplecombo").SelectedIndex = 1;
+                    Click(dialog, "addhr");
+                    DataGridView grid = Field<DataGridView>(dialog, "gridhr");
+                    grid.CurrentCell = grid.Rows[1].Cells[0];
+                    Click(dialog, "DeleteHR");
+                    Click(dialog, "button1");
+                });
+                WorkerElement assigned = worker.wl.Single(w => w.TaskId == 4);
+                Assert.Equal(new object[] { "ann-uid", 9, 67.0 }, new object[] { assigned.uid, assigned.workday, assigned.Occupied_Time });
+                Assert.Equal("Error: Ann is overbooked!", monitor);
+                Assert.Equal(1, shown);
+                Assert.Equal(2, worker.wl.Count);
+            });
+        }
+
+        /// <summary>
+        /// Use Iteration: the chosen iteration sets the planned dates and links the task, and
+        /// the task shows the iteration's dates when it is opened again.
+        /// </summary>
+        [Fact]
+        public void TaskTakesItsIterationsDates()
+        {
+            Ui.Run(() =>
+            {
+                WBScontrol wbs = Project(out DataTable tasks);
+                DataRow sprint = Ui.Table("Iterations").Rows.Add("Sprint 2", Monday.AddDays(14), Monday.AddDays(25), 10, "it-2");
+                Edit(wbs, 4, dialog =>
+                {
+                    Ui.Answer("SelectIteration1", select =>
+                    {
+                        ((ListBox)Ui.Get(select, "iterationlist")).SelectedIndex = 0;
+                        ((Button)Ui.Get(select, "ok")).PerformClick();
+                    });
+                    Click(dialog, "iterationbutton");
+                    Click(dialog, "button1");
+                });
+                DataRow row = Task(tasks, 4);
+                Assert.Equal(new object[] { true, "it-2", Monday.AddDays(14), Monday.AddDays(25) }, new[] { row["IterationCheck"], row["Iteration"], row["DateStart"], row["DateEnd"] });
+                sprint["End"] = Monday.AddDays(32);
+                DateTime shown = DateTime.MinValue;
+                Edit(wbs, 4, dialog =>
+                {
+                    shown = Field<DateEdit>(dialog, "DateEnd").DateTime;
+                    Click(dialog, "Cancel");
+                });
+                Assert.Equal(Monday.AddDays(32), shown);
+            });
+        }
+
+        /// <summary>
+        /// The Comment tab is saved with the task and kept when the project is opened again; a
+        /// task saved without a comment gets the default text.
+        /// </summary>
+        [Fact]
+        public void CommentSurvivesReopening()
+        {
+            Ui.Run(() =>
+            {
+                WBScontrol wbs = Project(out DataTable tasks);
+                Edit(wbs, 4, dialog =>
+                {
+                    Field<RichTextBox>(dialog, "CommentText").Text = "Ask the client first";
+                    Click(dialog, "button1");
+                });
+                Task(tasks, 5)["Comment"] = DBNull.Value;
+                ProjectForm form = (ProjectForm)wbs.FindForm();
+                Ui.Call(form, "Save_ItemClick", null, null);
+                filetree files = (filetree)Ui.Get(form, "f");
+                string path = (string)Ui.Get(files, "xmlfilename");
+                Ui.Call(form, "CloseProject_ItemClick", null, null);
+                files.loadxml(path);
+                Assert.Equal("Ask the client first", Task(Ui.Table("WBS.wbs"), 4)["Comment"]);
+                Assert.Equal("Your Comment", Task(Ui.Table("WBS.wbs"), 5)["Comment"]);
+            });
+        }
     }
 }
