@@ -262,7 +262,7 @@ namespace ProjectManagementStudio
                 {
                     if (docform.ganttcheck.Checked == true)
                     {
-                        if (ListeDuProjet.FindNodeByFieldValue("Filename", docform.SheetName.Text+".gantt") == null)
+                        if (ListeDuProjet.FindNodeByFieldValue("Files", docform.SheetName.Text) == null)
                         {
                             createGantt(add(docform.SheetName.Text, "gantt", docform.wbsid), NewTabControl(docform.SheetName.Text), docform.wbstable, docform.wbsid);
                             
@@ -275,7 +275,7 @@ namespace ProjectManagementStudio
 
                     if (docform.riskcheck.Checked == true)
                     {
-                        if (ListeDuProjet.FindNodeByFieldValue("Filename", docform.SheetName.Text + ".risk") == null)
+                        if (ListeDuProjet.FindNodeByFieldValue("Files", docform.SheetName.Text) == null)
                         {
                             createGrid(add(docform.SheetName.Text, "risk", 0), NewTabControl(docform.SheetName.Text), "Risk");
                         }
@@ -287,7 +287,7 @@ namespace ProjectManagementStudio
 
                     if (docform.decisioncheck.Checked == true)
                     {
-                        if (ListeDuProjet.FindNodeByFieldValue("Filename", docform.SheetName.Text + ".decision") == null)
+                        if (ListeDuProjet.FindNodeByFieldValue("Files", docform.SheetName.Text) == null)
                         {
                             createGrid(add(docform.SheetName.Text, "decision", 0), NewTabControl(docform.SheetName.Text), "Decisions");
                         }
@@ -299,7 +299,7 @@ namespace ProjectManagementStudio
 
                     if (docform.qualitycheck.Checked == true)
                     {
-                        if (ListeDuProjet.FindNodeByFieldValue("Filename", docform.SheetName.Text + ".quality") == null)
+                        if (ListeDuProjet.FindNodeByFieldValue("Files", docform.SheetName.Text) == null)
                         {
                             createGrid(add(docform.SheetName.Text, "quality", 0), NewTabControl(docform.SheetName.Text), "Quality");
                         }
@@ -311,7 +311,7 @@ namespace ProjectManagementStudio
 
                     if (docform.todocheck.Checked == true)
                     {
-                        if (ListeDuProjet.FindNodeByFieldValue("Filename", docform.SheetName.Text + ".todo") == null)
+                        if (ListeDuProjet.FindNodeByFieldValue("Files", docform.SheetName.Text) == null)
                         {
                             createGrid(add(docform.SheetName.Text, "todo", 0), NewTabControl(docform.SheetName.Text), "Todo");
                         }
@@ -323,7 +323,7 @@ namespace ProjectManagementStudio
 
                     if (docform.costcheck.Checked == true)
                     {
-                        if (ListeDuProjet.FindNodeByFieldValue("Filename", docform.SheetName.Text + ".cost") == null)
+                        if (ListeDuProjet.FindNodeByFieldValue("Files", docform.SheetName.Text) == null)
                         {
                             createGrid(add(docform.SheetName.Text, "cost", 0), NewTabControl(docform.SheetName.Text), "Cost");
                         }
@@ -335,7 +335,7 @@ namespace ProjectManagementStudio
 
                     if (docform.externalcheck.Checked == true)
                     {
-                        if (ListeDuProjet.FindNodeByFieldValue("Filename", docform.SheetName.Text + ".costplus") == null)
+                        if (ListeDuProjet.FindNodeByFieldValue("Files", docform.SheetName.Text) == null)
                         {
                             OpenFileDialog file = new OpenFileDialog();
                             file.RestoreDirectory = true;

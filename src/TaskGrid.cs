@@ -49,7 +49,7 @@ namespace ProjectManagementStudio
 
         /// <summary>
         /// Runs on every binding, since Mono's grid generates its columns again when shown. The
-        /// Id stays read-only, as the other tasks refer to it.
+        /// Id stays read-only, as the other tasks refer to it, and so do a parent's dates.
         /// </summary>
         private void taskgrid_DataBindingComplete(object sender, DataGridViewBindingCompleteEventArgs e)
         {
@@ -57,6 +57,18 @@ namespace ProjectManagementStudio
             {
                 column.Visible = Array.IndexOf(Shown, column.DataPropertyName) >= 0;
                 column.ReadOnly = column.DataPropertyName == "Id";
+            }
+            // A task with children spans them, as in the task dialog, so its dates are not typed.
+            foreach (DataGridViewRow row in taskgrid.Rows)
+            {
+                DataRowView task = row.DataBoundItem as DataRowView;
+                if (task != null && dt.Select("RefId = " + task["Id"]).Length > 0)
+                {
+                    foreach (string date in new[] { "DateStart", "DateEnd", "DateStarted", "DateEnded" })
+                    {
+                        row.Cells[date].ReadOnly = true;
+                    }
+                }
             }
         }
 

@@ -241,6 +241,8 @@ namespace DevExpress.XtraCharts
             graph.GraphPane.Title.IsVisible = false;
             graph.GraphPane.XAxis.Title.IsVisible = false;
             graph.GraphPane.YAxis.Title.IsVisible = false;
+            // The hidden title would hold the magnitude (10^3), so the labels show whole values.
+            graph.GraphPane.YAxis.Scale.MagAuto = false;
             Controls.Add(graph);
         }
 

@@ -124,6 +124,20 @@ namespace DevExpress.XtraTab
             base.OnMouseDown(e);
         }
 
+        /// <summary>
+        /// Mono keeps the selected index when the selected page goes, so the page now at that
+        /// index is selected but stays hidden: it is shown here, through Control's Visible, as
+        /// TabPage's own setter does nothing.
+        /// </summary>
+        protected override void OnControlRemoved(ControlEventArgs e)
+        {
+            base.OnControlRemoved(e);
+            if (e.Control.Visible && SelectedIndex >= 0 && SelectedIndex < TabCount)
+            {
+                ((Control)TabPages[SelectedIndex]).Visible = true;
+            }
+        }
+
         protected override void OnSelecting(TabControlCancelEventArgs e)
         {
             base.OnSelecting(e);

@@ -168,6 +168,10 @@ namespace ProjectManagementStudio.Tests
                     DevExpress.XtraGrid.GridControl grid = (DevExpress.XtraGrid.GridControl)Ui.Get(page.Controls[0], "gridcontrol");
                     Assert.Same(Ui.Table(kind[2]), ((BindingSource)grid.DataSource).DataSource);
                 }
+                Func<string> same = Ui.AnswerMessage(DialogResult.OK);
+                NewDocument(form, "Sheet risk", "todocheck");
+                Assert.Equal("A sheet with the same name already exists", same());
+                Assert.Single(Ui.Table("Fichiers").Select("Files = 'Sheet risk'"));
 
                 NewDocument(form, "Plan", "ganttcheck");
                 Assert.Equal(1, (int)Ui.Table("Fichiers").Select("Type = 'gantt'").Single()["DefaultId"]);

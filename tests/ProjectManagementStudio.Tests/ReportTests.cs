@@ -167,7 +167,8 @@ namespace ProjectManagementStudio.Tests
         }
 
         /// <summary>
-        /// Moving B's end from day 5 to day 9 in the grid moves its parent A's end, and the root's.
+        /// Moving B's end from day 5 to day 9 in the grid moves its parent A's end, and the root's;
+        /// A's dates, which span its children, are read-only.
         /// </summary>
         [Fact]
         public void TaskGridEditRollsUpToTheParents()
@@ -186,6 +187,9 @@ namespace ProjectManagementStudio.Tests
                 string[] visible = grid.Columns.Cast<DataGridViewColumn>().Where(c => c.Visible).Select(c => c.DataPropertyName).ToArray();
                 Assert.Equal(new[] { "Id", "Task", "Owner", "BusinessValue", "Started", "Finished", "DateStart", "DateEnd", "DateStarted", "DateEnded" }, visible);
                 Assert.All(new[] { "Relation", "DescriptionFiles", "Worker" }, name => Assert.False(grid.Columns[name].Visible));
+                string[] dates = { "DateStart", "DateEnd", "DateStarted", "DateEnded" };
+                Assert.All(dates, name => Assert.True(grid[grid.Columns[name].Index, 1].ReadOnly));
+                Assert.All(dates, name => Assert.False(grid[grid.Columns[name].Index, 2].ReadOnly));
 
                 grid.CurrentCell = grid[grid.Columns["DateEnd"].Index, 2];
                 grid.BeginEdit(true);
