@@ -1019,6 +1019,7 @@ namespace ProjectManagementStudio
             this.Name = "EditWBS";
             this.Text = "Edit";
             this.Load += new System.EventHandler(this.EditWBS_Load);
+            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.EditWBS_FormClosing);
             ((System.ComponentModel.ISupportInitialize)(this.dt)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.DateStart.Properties.VistaTimeProperties)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.DateStart.Properties)).EndInit();
@@ -2274,9 +2275,15 @@ namespace ProjectManagementStudio
             }
         }
 
+        /// <summary>
+        /// A closed dialog no longer stamps its TaskId on the rows added to the shared tables.
+        /// </summary>
         private void EditWBS_FormClosing(object sender, FormClosingEventArgs e)
         {
-
+            foreach (string table in new[] { "Quality", "Risk", "Decisions", "ToDo", "Cost" })
+            {
+                Singleton.myDataSet.Tables[table].TableNewRow -= new DataTableNewRowEventHandler(EditWBS_TableNewRow);
+            }
         }
 
         private void DescriptionFilesMenu_Opening(object sender, CancelEventArgs e)

@@ -458,6 +458,7 @@ namespace ProjectManagementStudio
                         this.drawwbs(LastDraw, 0);
                         
                     }
+                    frm.Dispose();
                 }
         }
 

@@ -173,10 +173,12 @@ namespace DevExpress.XtraGrid.Views.Grid
         }
 
         /// <summary>
-        /// Removes the selected rows' items from the bound list.
+        /// Removes the selected rows' items from the bound list, once the cell in edit is done
+        /// with: Mono's grid removes the wrong row when the list changes under an edit.
         /// </summary>
         public void DeleteSelectedRows()
         {
+            GridControl.EndEdit();
             foreach (DataGridViewRow row in SelectedRows())
             {
                 ((IList)GridControl.DataSource).Remove(row.DataBoundItem);
@@ -223,9 +225,9 @@ namespace DevExpress.XtraGrid.Views.Grid
         }
 
         /// <summary>
-        /// A source that filters itself (a DataView) takes the filter. A list of objects is
-        /// shown through a copy that holds only the matching items, refilled when the list
-        /// changes; the row the user moves to becomes the list's current item.
+        /// A source that filters itself (a DataView of its own) takes the filter. A list of
+        /// objects is shown through a copy that holds only the matching items, refilled when the
+        /// list changes; the row the user moves to becomes the list's current item.
         /// </summary>
         internal override void ApplyFilter()
         {
@@ -237,6 +239,11 @@ namespace DevExpress.XtraGrid.Views.Grid
             }
             if (source.SupportsFiltering)
             {
+                // A table's own filter is its DefaultView's, which every grid over it shares.
+                if (source.DataSource is DataTable)
+                {
+                    source.DataSource = new DataView((DataTable)source.DataSource);
+                }
                 source.Filter = filter;
                 return;
             }

@@ -453,6 +453,97 @@ namespace ProjectManagementStudio.Tests
         }
     
         /// <summary>
+        /// Rows Sand, Prime and Coat in the Quality tab: Delete Row while Prime's cell is in
+        /// edit removes Prime.
+        /// </summary>
+        [Fact]
+        public void DeleteRowWhileACellIsInEdit()
+        {
+            Ui.Run(() =>
+            {
+                WBScontrol wbs = Project(out DataTable tasks);
+                DataTable quality = Ui.Table("Quality");
+                foreach (string test in new[] { "Sand", "Prime", "Coat" })
+                {
+                    quality.Rows.Add(false, false, false, test, null, null, null, null, null, 4);
+                }
+                Edit(wbs, 4, dialog =>
+                {
+                    Tab(dialog, "Quality");
+                    DataGridView grid = Field<DataGridView>(dialog, "qualitygrid");
+                    grid.CurrentCell = grid.Rows[1].Cells["Test"];
+                    grid.BeginEdit(true);
+                    grid.ContextMenuStrip.Items[0].PerformClick();
+                    Click(dialog, "button1");
+                });
+                Assert.Equal(new[] { "Sand", "Coat" }, quality.Rows.Cast<DataRow>().Select(row => (string)row["Test"]));
+            });
+        }
+
+        /// <summary>
+        /// A Risk document shows every task's risks while task #4's dialog filters its own tab,
+        /// and after the dialog is closed.
+        /// </summary>
+        [Fact]
+        public void TaskDialogFiltersOnlyItsOwnGrid()
+        {
+            Ui.Run(() =>
+            {
+                WBScontrol wbs = Project(out DataTable tasks);
+                foreach (int task in new[] { 4, 5 })
+                {
+                    DataRow risk = Ui.Table("Risk").NewRow();
+                    risk["TaskId"] = task;
+                    Ui.Table("Risk").Rows.Add(risk);
+                }
+                Grid document = new Grid("Risk");
+                wbs.FindForm().Controls.Add(document);
+                DataGridView shown = (DataGridView)Ui.Get(document, "gridcontrol");
+                int during = 0;
+                Edit(wbs, 4, dialog =>
+                {
+                    Tab(dialog, "Risks");
+                    during = shown.Rows.Cast<DataGridViewRow>().Count(row => !row.IsNewRow);
+                    Assert.Single(Field<DataGridView>(dialog, "gridrisk").Rows.Cast<DataGridViewRow>(), row => !row.IsNewRow);
+                    Click(dialog, "Cancel");
+                });
+                Assert.Equal(2, during);
+                Assert.Equal(2, shown.Rows.Cast<DataGridViewRow>().Count(row => !row.IsNewRow));
+            });
+        }
+
+        /// <summary>
+        /// Ten task dialogs in a row, with rows in each of their tables: each closed dialog is
+        /// disposed, and stamps no TaskId on a row added afterwards.
+        /// </summary>
+        [Fact]
+        public void ClosedTaskDialogsLetGoOfTheTables()
+        {
+            Ui.Run(() =>
+            {
+                WBScontrol wbs = Project(out DataTable tasks);
+                foreach (string table in new[] { "Quality", "Risk", "Decisions", "ToDo", "Cost" })
+                {
+                    DataRow row = Ui.Table(table).NewRow();
+                    row["TaskId"] = 4;
+                    Ui.Table(table).Rows.Add(row);
+                }
+                for (int open = 0; open < 10; open++)
+                {
+                    EditWBS shown = null;
+                    Edit(wbs, 4 + open % 2, dialog =>
+                    {
+                        shown = dialog;
+                        Click(dialog, "Cancel");
+                    });
+                    Assert.True(shown.IsDisposed);
+                }
+                DataRow later = Ui.Table("ToDo").NewRow();
+                Assert.Equal(DBNull.Value, later["TaskId"]);
+            });
+        }
+
+        /// <summary>
         /// The Resources tab: Add assigns the chosen person with the task's work days, the
         /// occupation follows the charge, Check finds the person overbooked, Delete removes the
         /// current assignment; the grid shows this task's assignments only.
