@@ -28,7 +28,7 @@ namespace ProjectManagementStudio
         /// </summary>
         private void InitializeComponent()
         {
-            this.IterationGrid = new System.Windows.Forms.DataGridView();
+            this.IterationGrid = new DevExpress.Stub.MonoDataGridView();
             ((System.ComponentModel.ISupportInitialize)(this.IterationGrid)).BeginInit();
             this.SuspendLayout();
             // 

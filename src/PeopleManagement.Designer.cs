@@ -28,7 +28,7 @@ namespace ProjectManagementStudio
         /// </summary>
         private void InitializeComponent()
         {
-            this.HumanRessources = new System.Windows.Forms.DataGridView();
+            this.HumanRessources = new DevExpress.Stub.MonoDataGridView();
             ((System.ComponentModel.ISupportInitialize)(this.HumanRessources)).BeginInit();
             this.SuspendLayout();
             // 

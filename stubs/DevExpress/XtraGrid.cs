@@ -14,7 +14,7 @@ using DevExpress.XtraGrid.Views.Base;
 
 namespace DevExpress.XtraGrid
 {
-    public class GridControl : DataGridView
+    public class GridControl : DevExpress.Stub.MonoDataGridView
     {
         private BaseView mainView;
         private object source;

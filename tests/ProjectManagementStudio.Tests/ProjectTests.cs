@@ -289,6 +289,40 @@ namespace ProjectManagementStudio.Tests
         }
 
         /// <summary>
+        /// Two people typed into Human Resources' new-row line, as a user does: a click on the
+        /// line, a value, Tab, a value, Enter. Each lands once, with its values and defaults.
+        /// </summary>
+        [Fact]
+        public void PeopleTypedIntoTheNewRowLineLand()
+        {
+            Ui.Run(() =>
+            {
+                ProjectForm form = MainWindow.Build();
+                Ui.NewProject(form, "Team", Ui.TempFile("Team.mms"));
+                Ui.Answer("PeopleManagement", dialog =>
+                {
+                    DataGridView grid = (DataGridView)Ui.Get(dialog, "HumanRessources");
+                    foreach (string[] person in new[] { new[] { "Ann", "Dev" }, new[] { "Bob", "QA" } })
+                    {
+                        System.Drawing.Rectangle cell = grid.GetCellDisplayRectangle(0, grid.NewRowIndex, false);
+                        MouseEventArgs click = new MouseEventArgs(MouseButtons.Left, 1, cell.X + 5, cell.Y + 5, 0);
+                        Ui.Call(grid, "OnMouseDown", click);
+                        Ui.Call(grid, "OnMouseUp", click);
+                        foreach (string value in person)
+                        {
+                            grid.BeginEdit(true);
+                            grid.EditingControl.Text = value;
+                            Ui.Call(grid, "ProcessDialogKey", value == person[1] ? Keys.Enter : Keys.Tab);
+                        }
+                    }
+                    dialog.Close();
+                });
+                Ui.Call(form, "HR_ItemClick", null, null);
+                Assert.Equal(new[] { "Ann Dev 100", "Bob QA 100" }, Ui.Table("People").Rows.Cast<DataRow>().Select(row => row["Name"] + " " + row["Position"] + " " + row["Cost"]));
+            });
+        }
+
+        /// <summary>
         /// About shows the About dialog; Help hands the help address to the shell; closing the
         /// window with a project open asks to save: Cancel keeps it open, Yes saves and closes.
         /// </summary>
