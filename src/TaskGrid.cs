@@ -37,6 +37,9 @@ namespace ProjectManagementStudio
                     Point current = taskgrid.CurrentCellAddress;
                     bs.RaiseListChangedEvents = true;
                     bs.ResetBindings(false);
+                    // Mono rebuilds the rows on the reset, which drops the parents' read-only
+                    // dates, and raises no DataBindingComplete for it.
+                    taskgrid_DataBindingComplete(taskgrid, null);
                     if (current.X >= 0 && current.Y < taskgrid.Rows.Count)
                     {
                         taskgrid.CurrentCell = taskgrid[current.X, current.Y];

@@ -168,7 +168,7 @@ namespace ProjectManagementStudio.Tests
 
         /// <summary>
         /// Moving B's end from day 5 to day 9 in the grid moves its parent A's end, and the root's;
-        /// A's dates, which span its children, are read-only.
+        /// A's dates, which span its children, are read-only, and stay so after the edit.
         /// </summary>
         [Fact]
         public void TaskGridEditRollsUpToTheParents()
@@ -200,6 +200,8 @@ namespace ProjectManagementStudio.Tests
                 Assert.Equal(Day(9), a["DateEnd"]);
                 Assert.Equal(Day(9), Ui.Table("WBS.wbs").Rows[0]["DateEnd"]);
                 Assert.Equal(new System.Drawing.Point(grid.Columns["DateEnd"].Index, 2), grid.CurrentCellAddress);
+                Assert.All(dates, name => Assert.True(grid[grid.Columns[name].Index, 1].ReadOnly));
+                Assert.All(dates, name => Assert.False(grid[grid.Columns[name].Index, 2].ReadOnly));
                 form.Hide();
             });
         }
