@@ -36,6 +36,7 @@ namespace ProjectManagementStudio
         public void ReadXml(System.Xml.XmlReader reader)
         {
             List<DescriptionFilesStruct> NewFiles = new List<DescriptionFilesStruct>();
+            int depth = reader.Depth;
             // Steps past the outer element, then past the type-named wrapper that WriteXml emits,
             // to reach the first entry.
             reader.Read();
@@ -43,9 +44,9 @@ namespace ProjectManagementStudio
             {
                 reader.Read();
             }
-            // Reading stops at the first node whose local name isn't "Element", so entries must
-            // follow one another directly.
-            while (reader.LocalName == "Element")
+            // Reading stops at the first element whose local name isn't "Element", or at the end
+            // tag; white space between entries is skipped.
+            while (reader.MoveToContent() == System.Xml.XmlNodeType.Element && reader.LocalName == "Element")
             {
                 DescriptionFilesStruct DescriptionFilesValue = new DescriptionFilesStruct();
                 DescriptionFilesValue.name = reader["name"];
@@ -56,6 +57,12 @@ namespace ProjectManagementStudio
                 NewFiles.Add(DescriptionFilesValue);
                 reader.Read();
             }
+            // Ends past the wrapper's end tag and the outer element's, so that what follows is read.
+            if (reader.Depth > depth)
+            {
+                reader.ReadEndElement();
+            }
+            reader.ReadEndElement();
             // Replaces the whole array; no entries give an empty array.
             Files = new DescriptionFilesStruct[NewFiles.Count];
             for (int i = 0; i < NewFiles.Count; i++)
@@ -159,6 +166,7 @@ namespace ProjectManagementStudio
 
         public void ReadXml(System.Xml.XmlReader reader)
         {
+            int depth = reader.Depth;
             reader.Read();
             // Earlier members are dropped, so the list holds only what was read.
             tl.Clear();
@@ -166,7 +174,7 @@ namespace ProjectManagementStudio
             {
                 reader.Read();
             }
-            while (reader.LocalName == "Element")
+            while (reader.MoveToContent() == System.Xml.XmlNodeType.Element && reader.LocalName == "Element")
             {
                 TeamList ti = new TeamList();
                 ti.name = reader["name"];
@@ -175,6 +183,11 @@ namespace ProjectManagementStudio
                 tl.Add(ti);
                 reader.Read();
             }
+            if (reader.Depth > depth)
+            {
+                reader.ReadEndElement();
+            }
+            reader.ReadEndElement();
         }
 
         public void WriteXml(System.Xml.XmlWriter writer)

@@ -171,6 +171,7 @@ namespace ProjectManagementStudio
 
         public void ReadXml(System.Xml.XmlReader reader)
         {
+            int depth = reader.Depth;
             // Steps into the wrapper content and then past the root element that WriteXml adds,
             // whose name is not checked.
             reader.Read();
@@ -178,8 +179,9 @@ namespace ProjectManagementStudio
             if (reader.MoveToContent() == XmlNodeType.Element)
                 reader.Read(); // Read root node and move to next node
 
-            // Reads consecutive Element siblings; any attribute that fails to parse is left as 0.
-            while (reader.LocalName == "Element")
+            // Reads the Element siblings, skipping white space between them; any attribute that
+            // fails to parse is left as 0.
+            while (reader.MoveToContent() == XmlNodeType.Element && reader.LocalName == "Element")
             {
                 WorkerElement temp = new WorkerElement();
                 double temp_double;
@@ -195,6 +197,12 @@ namespace ProjectManagementStudio
                 wl.Add(temp);
                 reader.Read();
             }
+            // Ends past the root element's end tag and the wrapper's, so that what follows is read.
+            if (reader.Depth > depth)
+            {
+                reader.ReadEndElement();
+            }
+            reader.ReadEndElement();
         }
 
         public void WriteXml(System.Xml.XmlWriter writer)

@@ -40,13 +40,14 @@ namespace ProjectManagementStudio
         public void ReadXml(System.Xml.XmlReader reader)
         {
             List<RelationTaskStruct> NewRelation = new List<RelationTaskStruct>();
+            int depth = reader.Depth;
             // Steps past the outer element, then past the type-named wrapper that WriteXml emits.
             reader.Read();
             if (reader.MoveToContent() == System.Xml.XmlNodeType.Element)
             {
                 reader.Read();
             }
-            while (reader.LocalName == "Element")
+            while (reader.MoveToContent() == System.Xml.XmlNodeType.Element && reader.LocalName == "Element")
             {
                 RelationTaskStruct RelationValue = new RelationTaskStruct();
                 RelationValue.name = reader["name"];
@@ -55,6 +56,12 @@ namespace ProjectManagementStudio
                 NewRelation.Add(RelationValue);
                 reader.Read();
             }
+            // Ends past the wrapper's end tag and the outer element's, so that what follows is read.
+            if (reader.Depth > depth)
+            {
+                reader.ReadEndElement();
+            }
+            reader.ReadEndElement();
             Relation = NewRelation.ToArray();
         }
 

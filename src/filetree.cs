@@ -214,8 +214,7 @@ namespace ProjectManagementStudio
             }
 
             // A file carrying a DTD fails to load instead of being processed, and no external
-            // resource is resolved while reading. White space is skipped, since the ReadXml of
-            // Worker, RelationTask and DescriptionFiles step from element to element.
+            // resource is resolved while reading. White space is skipped.
             XmlReaderSettings readerSettings = new XmlReaderSettings { DtdProcessing = DtdProcessing.Prohibit, XmlResolver = null, IgnoreWhitespace = true };
 
             try

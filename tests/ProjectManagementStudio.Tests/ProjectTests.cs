@@ -3,6 +3,8 @@ using System.Data;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
+using System.Xml;
+using System.Xml.Serialization;
 using DevExpress.XtraCharts;
 using DevExpress.XtraTab;
 using Xunit;
@@ -96,6 +98,56 @@ namespace ProjectManagementStudio.Tests
                 Ui.Call(form, "ListeDuProjet_MouseDoubleClick", null, null);
                 Assert.Equal("WBS", Tabs(form).TabPages.Cast<TabPage>().Single().Text);
             });
+        }
+
+        public class TaskData
+        {
+            public RelationTask Relation = new RelationTask();
+            public DescriptionFiles Files = new DescriptionFiles();
+            public Team Team = new Team();
+            public string After = "after";
+        }
+
+        /// <summary>
+        /// The task data types read their entries from indented XML and leave the reader past
+        /// their end tags, so what follows them is read too.
+        /// </summary>
+        [Fact]
+        public void TaskDataTypesReadBackFromIndentedXml()
+        {
+            TaskData data = new TaskData();
+            data.Relation.Relation[0].id = 3;
+            data.Team.tl.Add(new TeamList { name = "Core", id = 2 });
+            XmlSerializer serializer = new XmlSerializer(typeof(TaskData));
+            StringWriter text = new StringWriter();
+            serializer.Serialize(text, data);
+            TaskData back = (TaskData)serializer.Deserialize(new StringReader(text.ToString()));
+            Assert.Equal(3, back.Relation.Relation.Single().id);
+            Assert.Single(back.Files.Files);
+            Assert.Equal("Core", back.Team.tl.Single().name);
+            Assert.Equal("after", back.After);
+
+            Worker worker = new Worker();
+            worker.wl.Add(new WorkerElement(2) { uid = "ann-uid" });
+            worker.wl.Add(new WorkerElement(3) { uid = "bob-uid" });
+            StringWriter written = new StringWriter();
+            using (XmlWriter writer = XmlWriter.Create(written, new XmlWriterSettings { Indent = true }))
+            {
+                writer.WriteStartElement("Row");
+                writer.WriteStartElement("Worker");
+                worker.WriteXml(writer);
+                writer.WriteEndElement();
+                writer.WriteElementString("After", "");
+                writer.WriteEndElement();
+            }
+            XmlReader reader = XmlReader.Create(new StringReader(written.ToString()));
+            reader.ReadStartElement("Row");
+            reader.MoveToContent();
+            Worker workerBack = new Worker();
+            workerBack.ReadXml(reader);
+            Assert.Equal(new[] { "ann-uid", "bob-uid" }, workerBack.wl.Select(w => w.uid));
+            reader.MoveToContent();
+            Assert.Equal("After", reader.LocalName);
         }
     
         /// <summary>
