@@ -99,7 +99,7 @@ namespace ProjectManagementStudio
 
         private void ListeDuProjet_MouseDoubleClick(object sender, MouseEventArgs e)
         {
-            if (ListeDuProjet.FocusedNode.Id != 0)
+            if (ListeDuProjet.FocusedNode != null && ListeDuProjet.FocusedNode.Id != 0)
             {
                 int found = 0;
                 foreach (XtraTabPage val in MDITabControl.TabPages)

@@ -132,10 +132,11 @@ namespace ProjectManagementStudio
             try
             {
                 // The data is written first, then the schema under the same name plus ".schema":
-                // "plan.mms" gives "plan.mms.schema", the pair loadxml reads. xmlfilename is left
-                // unchanged, so a later saveproject still writes to the earlier path.
+                // "plan.mms" gives "plan.mms.schema", the pair loadxml reads. A later saveproject
+                // writes to this path.
                 Singleton.myDataSet.WriteXml(path);
                 Singleton.myDataSet.WriteXmlSchema(path + ".schema");
+                xmlfilename = path;
             }
             catch (Exception)
             {

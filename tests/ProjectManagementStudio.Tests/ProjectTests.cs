@@ -97,6 +97,13 @@ namespace ProjectManagementStudio.Tests
                 Tree(form).SetFocusedNode(Tree(form).FindNodeByFieldValue("Filename", "WBS.wbs"));
                 Ui.Call(form, "ListeDuProjet_MouseDoubleClick", null, null);
                 Assert.Equal("WBS", Tabs(form).TabPages.Cast<TabPage>().Single().Text);
+
+                string copy = Ui.TempFile("Copy.mms");
+                Files(form).saveprojectas(copy);
+                Ui.Table("People").Rows[0]["Name"] = "Anna";
+                Ui.Call(form, "Save_ItemClick", null, null);
+                Assert.Contains("Anna", File.ReadAllText(copy));
+                Assert.DoesNotContain("Anna", File.ReadAllText(path));
             });
         }
 
@@ -204,6 +211,7 @@ namespace ProjectManagementStudio.Tests
             Ui.Run(() =>
             {
                 ProjectForm form = MainWindow.Build();
+                Ui.Call(form, "ListeDuProjet_MouseDoubleClick", null, null);
                 Func<string> refusal = Ui.AnswerMessage(DialogResult.OK);
                 Ui.Call(form, "NewDocument_ItemClick", null, null);
                 Assert.Equal("You must initiate a project first!", refusal());
