@@ -1333,6 +1333,8 @@ namespace ProjectManagementStudio
             // edited here. Its iteration link is also cleared.
             if (childtask.Length > 0)
             {
+                // Unchecking enables the planned dates, so it comes before they are disabled.
+                useiteration.Checked = false;
                 DateStarted.Enabled = false;
                 DateStart.Enabled = false;
                 DateEnd.Enabled = false;
@@ -1344,7 +1346,6 @@ namespace ProjectManagementStudio
                 DateEnded.Enabled = false;
 
                 iterationbutton.Enabled = false;
-                useiteration.Checked = false;
             }
 
             //fill task list combo to assign relation list
@@ -1747,8 +1748,9 @@ namespace ProjectManagementStudio
 
             // iteration
             datarow[0]["IterationCheck"] = useiteration.Checked;
-            // Iteration is written only when linked. Unlinking leaves the old uid in the row.
-            if (useiteration.Checked)
+            // Iteration is written only when linked to a found iteration. Unlinking leaves the old
+            // uid in the row.
+            if (useiteration.Checked && iterationselected != null)
             {
                 datarow[0]["Iteration"] = iterationselected;
             }
@@ -1827,6 +1829,8 @@ namespace ProjectManagementStudio
             {
                 numberbdate.Text = "Buisness Day < 1 Day";
             }
+
+            checkrelationdate();
 
             // modification datagrid
             
@@ -1990,7 +1994,10 @@ namespace ProjectManagementStudio
         private void TaskNa_SelectedIndexChanged(object sender, EventArgs e)
         {
             SearchCombo vf = (SearchCombo)TaskNa.SelectedItem;
-            TaskI.Value = vf.id;
+            if (vf != null)
+            {
+                TaskI.Value = vf.id;
+            }
         }
 
         private void TaskI_ValueChanged(object sender, EventArgs e)
@@ -2018,7 +2025,7 @@ namespace ProjectManagementStudio
             {
                 MessageBox.Show("Task not found", "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 // An unknown id resets the spinner to the id of the task still selected in the
-                // combo.
+                // combo, if one is.
                 TaskNa_SelectedIndexChanged(null, null);
             }
 
@@ -2233,8 +2240,11 @@ namespace ProjectManagementStudio
 
         private void DeleteHR_Click(object sender, EventArgs e)
         {
-            // Removes the binding source's current item, whichever row the grid has focused.
-            ws.RemoveCurrent();
+            // Removes the row selected in this task's grid; ws also holds other tasks' entries.
+            if (viewhr.SelectedRowsCount == 1)
+            {
+                viewhr.DeleteSelectedRows();
+            }
         }
 
         private void check_Click(object sender, EventArgs e)

@@ -38,9 +38,9 @@ namespace ProjectManagementStudio
             
             PeopleSelector.DataSource = DataSource;
 
-            // All assignments come from the Worker in the first row of this table, so an empty
-            // table throws here.
-            Worker w = (Worker)Singleton.myDataSet.Tables[TableName].Rows[0]["Worker"];
+            // All assignments come from the Worker in the first row of this table; a table with no
+            // rows has none.
+            Worker w = Singleton.myDataSet.Tables[TableName].Rows.Count > 0 ? (Worker)Singleton.myDataSet.Tables[TableName].Rows[0]["Worker"] : new Worker();
             ws = new BindingSource();
             ws.DataSource = w.wl;
 
@@ -76,9 +76,10 @@ namespace ProjectManagementStudio
                     {
                         
                         DataRow[] foundRows;
-                        // Assumes the task Id exists, since no match makes foundRows[0] throw.
+                        // Assumes the task Id exists, since no match makes foundRows[0] throw. An
+                        // empty started or ended date is read as the planned one.
                         foundRows = dt.Select("Id = " + we.TaskId);
-                        list1.Add(new agenda((DateTime)foundRows[0]["DateStart"], (DateTime)foundRows[0]["DateEnd"], (DateTime)foundRows[0]["DateStarted"], (DateTime)foundRows[0]["DateEnded"], (Boolean)foundRows[0]["Started"], (Boolean)foundRows[0]["Finished"], we.ChargeInManDay, we.Occupied_Time));
+                        list1.Add(new agenda((DateTime)foundRows[0]["DateStart"], (DateTime)foundRows[0]["DateEnd"], foundRows[0]["DateStarted"] as DateTime? ?? (DateTime)foundRows[0]["DateStart"], foundRows[0]["DateEnded"] as DateTime? ?? (DateTime)foundRows[0]["DateEnd"], (Boolean)foundRows[0]["Started"], (Boolean)foundRows[0]["Finished"], we.ChargeInManDay, we.Occupied_Time));
 
                     }
 

@@ -239,9 +239,11 @@ namespace ProjectManagementStudio.Tests
                 try
                 {
                     Focus(wbs, 2);
+                    Task(tasks, 2)["Owner"] = DBNull.Value;
                     Ui.ShellOpens(() => Ui.Call(wbs, "radiatorBoardToolStripMenuItem_Click", null, null));
                     string html = File.ReadAllText("export.html");
                     Assert.Contains("<font size=\"+3\">A</font>", html);
+                    Assert.Contains("<strong>Owner</strong></td><td></td>", html);
                     Assert.Contains("#4 - A1", html);
                     Assert.Contains("Ann - 3md", html);
                     Assert.Contains("#5 - A2", html);
@@ -307,6 +309,8 @@ namespace ProjectManagementStudio.Tests
                 Edit(wbs, 4, dialog =>
                 {
                     Tab(dialog, "Dependency");
+                    Ui.AnswerMessage(DialogResult.OK);
+                    Field<NumericUpDown>(dialog, "TaskI").Value = 98;
                     Field<NumericUpDown>(dialog, "TaskI").Value = 3;
                     Func<string> message = Ui.AnswerMessage(DialogResult.OK);
                     Field<NumericUpDown>(dialog, "TaskI").Value = 99;
@@ -581,6 +585,12 @@ namespace ProjectManagementStudio.Tests
                 Assert.Equal(new object[] { "ann-uid", 9, 67.0 }, new object[] { assigned.uid, assigned.workday, assigned.Occupied_Time });
                 Assert.Equal("Error: Ann is overbooked!", monitor);
                 Assert.Equal(1, shown);
+                Edit(wbs, 3, dialog =>
+                {
+                    Tab(dialog, "HR");
+                    Click(dialog, "DeleteHR");
+                    Click(dialog, "Cancel");
+                });
                 Assert.Equal(2, worker.wl.Count);
             });
         }
