@@ -25,8 +25,7 @@ namespace ProjectManagementStudio
             BindingSource bs = new BindingSource();
             bs.DataSource = Singleton.myDataSet.Tables["People"];
             HumanRessources.DataSource = bs;
-            // Fills defaults into rows created on the shared People table while this handler stays
-            // attached to it.
+            // Fills defaults into rows created on the shared People table until the dialog closes.
             Singleton.myDataSet.Tables["People"].TableNewRow += new DataTableNewRowEventHandler(PeopleManagement_TableNewRow);
             // The uid column exists only once the grid has generated columns from the binding, so
             // this must follow the DataSource assignment.
@@ -108,6 +107,7 @@ namespace ProjectManagementStudio
                 
             }     
             Singleton.myDataSet.AcceptChanges();
+            Singleton.myDataSet.Tables["People"].TableNewRow -= new DataTableNewRowEventHandler(PeopleManagement_TableNewRow);
         }
 
         private void HumanRessources_CellContentClick(object sender, DataGridViewCellEventArgs e)

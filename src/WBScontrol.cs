@@ -264,12 +264,17 @@ namespace ProjectManagementStudio
             }
             if (borderstyle == 2)
             {
-                g.DrawString("• "+text, font, new SolidBrush(FillColor), rect1, format);
+                using (Brush fill = new SolidBrush(FillColor))
+                {
+                    g.DrawString("• "+text, font, fill, rect1, format);
+                }
             }
 
             g.DrawRectangle(border, Rectangle.Round(rect1));
             border.Dispose();
             backdelete.Dispose();
+            font.Dispose();
+            format.Dispose();
         }
         /// <summary>
         /// Draws the node, its children in one row, and each child's own children listed beneath
@@ -296,6 +301,11 @@ namespace ProjectManagementStudio
 
 
 
+            // The previous drawing's Graphics is released first.
+            if (g != null)
+            {
+                g.Dispose();
+            }
             g = this.WBSDiag.CreateGraphics();
             if (nbrechildren >= 1)
             {
@@ -320,6 +330,7 @@ namespace ProjectManagementStudio
             }
             if (save==1)
             {
+                g.Dispose();
                 bmp = new Bitmap(WBSDiag.Width, WBSDiag.Height);
                 g = Graphics.FromImage(bmp);
             }
@@ -368,7 +379,12 @@ namespace ProjectManagementStudio
             //save the WBS to draw it to a PNG. bitmap
             if (save==1)
             {
+                Image previous = WBSDiag.BackgroundImage;
                 WBSDiag.BackgroundImage = bmp;
+                if (previous != null)
+                {
+                    previous.Dispose();
+                }
             }
             }
             catch (Exception)
@@ -425,9 +441,9 @@ namespace ProjectManagementStudio
             TreeListNode nodes;
             Point pt = tree.PointToClient(new Point(e.X, e.Y));
             nodes = tree.CalcHitInfo(pt).Node;
-            // Drops onto the root row are refused. The target and the focused node's old parent
-            // are stored for AfterDragNode.
-            if (nodes != null && nodes.Level != 0)//FIRST color
+            // Drops onto the root row, and of the root row, are refused. The target and the
+            // focused node's old parent are stored for AfterDragNode.
+            if (nodes != null && nodes.Level != 0 && WBSTree.FocusedNode.ParentNode != null)//FIRST color
             {
                 TargetID = nodes.Id;
                 FromParentId = WBSTree.FocusedNode.ParentNode.Id;
@@ -547,6 +563,7 @@ namespace ProjectManagementStudio
                 WBSDiag.DrawToBitmap(image, WBSDiag.ClientRectangle);
                                 
                 image.Save(saveFileName, ImageFormat.Png);
+                image.Dispose();
 
                 drawwbs(this.LastDraw, 0);
                 
