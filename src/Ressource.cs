@@ -66,7 +66,8 @@ namespace ProjectManagementStudio
 
                 WorkerElement w1 = new WorkerElement();
                 PeopleList pl = (PeopleList)PeopleSelector.SelectedItem;
-                viewressource.Series.Add(new DevExpress.XtraCharts.Series(pl.Name, DevExpress.XtraCharts.ViewType.Spline));
+                DevExpress.XtraCharts.Series series = new DevExpress.XtraCharts.Series(pl.Name, DevExpress.XtraCharts.ViewType.Spline);
+                viewressource.Series.Add(series);
                 List<agenda> list1 = new List<agenda>();
                 for (int i = 0; i < ws.Count; i++)
                 {
@@ -128,7 +129,7 @@ namespace ProjectManagementStudio
                 {
                     // The argument is the date and the value is the running load at that date.
                     DevExpress.XtraCharts.SeriesPoint point = new DevExpress.XtraCharts.SeriesPoint(sorted[cc].date, new double[] { sorted[cc].charge });
-                    viewressource.Series[pl.Name].Points.Add(point);
+                    series.Points.Add(point);
                 }
             
 
