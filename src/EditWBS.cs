@@ -1139,16 +1139,17 @@ namespace ProjectManagementStudio
             DateEnd.DateTime = (DateTime)datarow[0]["DateEnd"];
 
             checkstart.Checked = (bool)datarow[0]["Started"];
-            DateStarted.DateTime = (DateTime)datarow[0]["DateStarted"];
-            DateEnded.DateTime = (DateTime)datarow[0]["DateEnded"];
+            // An empty actual date shows the planned one.
+            DateStarted.DateTime = datarow[0]["DateStarted"] as DateTime? ?? DateStart.DateTime;
+            DateEnded.DateTime = datarow[0]["DateEnded"] as DateTime? ?? DateEnd.DateTime;
             checkfinish.Checked = (bool)datarow[0]["Finished"];
 
-            // Fill the Description Tab
-            taskowner.Text = (string)datarow[0]["Owner"];
+            // Fill the Description Tab; an empty owner, summary or done shows as empty text.
+            taskowner.Text = datarow[0]["Owner"] as string;
             // Assigning summary and done fires their TextChanged handlers, which leave Revision
             // alone while the dialog is not shown, so the label shows the stored date.
-            summary.Text = (string)datarow[0]["Summary"];
-            donetext.Text = (string)datarow[0]["Done"];
+            summary.Text = datarow[0]["Summary"] as string;
+            donetext.Text = datarow[0]["Done"] as string;
             // bvalue keeps the NumericUpDown default range of 0 to 100, so a stored value outside
             // it throws here.
             bvalue.Value = (int)datarow[0]["BusinessValue"];

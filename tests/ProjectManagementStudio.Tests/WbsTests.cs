@@ -244,6 +244,7 @@ namespace ProjectManagementStudio.Tests
                     string html = File.ReadAllText("export.html");
                     Assert.Contains("<font size=\"+3\">A</font>", html);
                     Assert.Contains("<strong>Owner</strong></td><td></td>", html);
+                    Edit(wbs, 2, dialog => Click(dialog, "Cancel"));
                     Assert.Contains("#4 - A1", html);
                     Assert.Contains("Ann - 3md", html);
                     Assert.Contains("#5 - A2", html);
