@@ -18,7 +18,6 @@ namespace ProjectManagementStudio
 
     public class DescriptionFiles : IXmlSerializable
     {
-        private IXmlSerializable Members;
         public DescriptionFilesStruct[] Files;
         public DescriptionFiles()
         {

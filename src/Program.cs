@@ -51,7 +51,7 @@ namespace ProjectManagementStudio
     {
         public int workday;
         private String who;
-        private double chargeInWorkDay;
+        private double chargeInManDay;
         private String comment;
         private double occupied_Time;
         private int taskId;
@@ -75,7 +75,7 @@ namespace ProjectManagementStudio
 
         public int cost()
         {
-            // Myself.myDataSet must already hold a People table with an int Cost column, or this
+            // Singleton.myDataSet must already hold a People table with an int Cost column, or this
             // throws; an unknown uid costs 0.
             DataRow[] r = Singleton.myDataSet.Tables["People"].Select("uid = '" + (uid ?? string.Empty).Replace("'", "''") + "'");
             if (r.Length > 0)
@@ -111,8 +111,8 @@ namespace ProjectManagementStudio
 
         public double ChargeInManDay
         {
-            get { return chargeInWorkDay; }
-            set { chargeInWorkDay = value; }
+            get { return chargeInManDay; }
+            set { chargeInManDay = value; }
         }
 
         public String Comment
@@ -183,18 +183,18 @@ namespace ProjectManagementStudio
             // fails to parse is left as 0.
             while (reader.MoveToContent() == XmlNodeType.Element && reader.LocalName == "Element")
             {
-                WorkerElement temp = new WorkerElement();
-                double temp_double;
-                double.TryParse(reader["ChargeInWorkDay"], out temp_double);
-                temp.ChargeInManDay = temp_double;
-                temp.Comment = reader["Comment"];
-                temp.uid = reader["Uid"];
+                WorkerElement element = new WorkerElement();
+                double charge;
+                double.TryParse(reader["ChargeInWorkDay"], out charge);
+                element.ChargeInManDay = charge;
+                element.Comment = reader["Comment"];
+                element.uid = reader["Uid"];
                 int i;
                 int.TryParse(reader["Workday"], out i);
-                temp.workday = i;
+                element.workday = i;
                 int.TryParse(reader["TaskId"], out i);
-                temp.TaskId = i;
-                wl.Add(temp);
+                element.TaskId = i;
+                wl.Add(element);
                 reader.Read();
             }
             // Ends past the root element's end tag and the wrapper's, so that what follows is read.
