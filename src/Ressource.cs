@@ -64,11 +64,10 @@ namespace ProjectManagementStudio
             if (PeopleSelector.SelectedItem != null)
             {
 
-                WorkerElement w1 = new WorkerElement();
                 PeopleList pl = (PeopleList)PeopleSelector.SelectedItem;
                 DevExpress.XtraCharts.Series series = new DevExpress.XtraCharts.Series(pl.Name, DevExpress.XtraCharts.ViewType.Spline);
                 viewressource.Series.Add(series);
-                List<agenda> list1 = new List<agenda>();
+                List<agenda> tasks = new List<agenda>();
                 for (int i = 0; i < ws.Count; i++)
                 {
 
@@ -80,7 +79,7 @@ namespace ProjectManagementStudio
                         // Assumes the task Id exists, since no match makes foundRows[0] throw. An
                         // empty started or ended date is read as the planned one.
                         foundRows = dt.Select("Id = " + we.TaskId);
-                        list1.Add(new agenda((DateTime)foundRows[0]["DateStart"], (DateTime)foundRows[0]["DateEnd"], foundRows[0]["DateStarted"] as DateTime? ?? (DateTime)foundRows[0]["DateStart"], foundRows[0]["DateEnded"] as DateTime? ?? (DateTime)foundRows[0]["DateEnd"], (Boolean)foundRows[0]["Started"], (Boolean)foundRows[0]["Finished"], we.ChargeInManDay, we.Occupied_Time));
+                        tasks.Add(new agenda((DateTime)foundRows[0]["DateStart"], (DateTime)foundRows[0]["DateEnd"], foundRows[0]["DateStarted"] as DateTime? ?? (DateTime)foundRows[0]["DateStart"], foundRows[0]["DateEnded"] as DateTime? ?? (DateTime)foundRows[0]["DateEnd"], (Boolean)foundRows[0]["Started"], (Boolean)foundRows[0]["Finished"], we.ChargeInManDay, we.Occupied_Time));
 
                     }
 
@@ -91,26 +90,26 @@ namespace ProjectManagementStudio
                 // it adds its appropriation, then the ending task is subtracted. For example, A
                 // from day 1 to 5 at 50 and B from day 3 to 8 at 30 give points (1,50), (3,80),
                 // (5,30), (8,0).
-                var list2 = list1.OrderBy(agenda => agenda.dstart).ToList();
-                var list3 = list1.OrderBy(agenda => agenda.dend).ToList();
+                var bystart = tasks.OrderBy(agenda => agenda.dstart).ToList();
+                var byend = tasks.OrderBy(agenda => agenda.dend).ToList();
                 List<sortedelement> sorted = new List<sortedelement>();
-                int WorkLoadOption = 0;
-                double some = 0;
-                for (int now = 0; now < list2.Count; now++)
+                int nextstart = 0;
+                double load = 0;
+                for (int end = 0; end < bystart.Count; end++)
                 {
-                    if (WorkLoadOption < list2.Count )
+                    if (nextstart < bystart.Count )
                     {
-                            if (list2[WorkLoadOption].dstart <= list3[now].dend)
+                            if (bystart[nextstart].dstart <= byend[end].dend)
                             {
-                                while (list2[WorkLoadOption].dstart <= list3[now].dend)
+                                while (bystart[nextstart].dstart <= byend[end].dend)
                                 {
 
-                                    some += list2[WorkLoadOption].appropriation;
-                                    sorted.Add(new sortedelement(list2[WorkLoadOption].dstart, some));
-                                    WorkLoadOption++;
+                                    load += bystart[nextstart].appropriation;
+                                    sorted.Add(new sortedelement(bystart[nextstart].dstart, load));
+                                    nextstart++;
                                     // Stops once every start is counted, so later ends only
                                     // subtract.
-                                    if (WorkLoadOption > list2.Count - 1)
+                                    if (nextstart > bystart.Count - 1)
                                     {
                                         break;
                                     }
@@ -120,15 +119,15 @@ namespace ProjectManagementStudio
                             }
                     }
                     // Both lists hold the same tasks, so each end is subtracted exactly once.
-                    some += -1 * list3[now].appropriation;
-                    sorted.Add(new sortedelement(list3[now].dend, some));
+                    load -= byend[end].appropriation;
+                    sorted.Add(new sortedelement(byend[end].dend, load));
 
                 }
 
-                for (int cc = 0; cc < sorted.Count; cc++)
+                for (int i = 0; i < sorted.Count; i++)
                 {
                     // The argument is the date and the value is the running load at that date.
-                    DevExpress.XtraCharts.SeriesPoint point = new DevExpress.XtraCharts.SeriesPoint(sorted[cc].date, new double[] { sorted[cc].charge });
+                    DevExpress.XtraCharts.SeriesPoint point = new DevExpress.XtraCharts.SeriesPoint(sorted[i].date, new double[] { sorted[i].charge });
                     series.Points.Add(point);
                 }
             
