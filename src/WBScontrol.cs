@@ -33,7 +33,7 @@ namespace ProjectManagementStudio
         /// </summary>
         int xrect = 250;
         int yrect = 50;
-        int police_size = 12;
+        int fontsize = 12;
         int TargetID;
         int FromParentId;
 
@@ -41,7 +41,7 @@ namespace ProjectManagementStudio
         {
             InitializeComponent();
         }
-        //selection par clic droit
+        // Selection by right click
         private void WBSTree_MouseUp(object sender, MouseEventArgs e)
         {
 
@@ -63,7 +63,6 @@ namespace ProjectManagementStudio
         private void addToolStripMenuItem_Click(object sender, EventArgs e)
         {
 
-            DataTable dt = (DataTable)WBSTree.DataSource;
             add("New_task");
             Singleton.myDataSet.AcceptChanges();
             drawwbs(WBSTree.Nodes[0], 0);
@@ -159,7 +158,7 @@ namespace ProjectManagementStudio
                         {
                             rows2[num].Delete();
                         }
-                        //On remove ds le ilst's wkrers
+                        // Removes the task's entries from the worker list
                         Worker wk = (Worker)Singleton.myDataSet.Tables["WBS.wbs"].Rows[0]["Worker"];
                         // Walks backward so that Remove does not shift an unvisited element past
                         // the index.
@@ -227,10 +226,10 @@ namespace ProjectManagementStudio
             Pen border;
             switch (borderstyle)
             {
-                case (0):
+                case 0:
                     border = new Pen(FillColor, 3);
                     break;
-                case (1):
+                case 1:
                     border = new Pen(FillColor, 1);
                     break;
                 default:
@@ -244,11 +243,11 @@ namespace ProjectManagementStudio
             {
                 format.Alignment = StringAlignment.Center;
                 format.LineAlignment = StringAlignment.Center;
-                font = new Font("Arial", police_size, FontStyle.Bold, GraphicsUnit.Point);
+                font = new Font("Arial", fontsize, FontStyle.Bold, GraphicsUnit.Point);
             }
             else
             {
-                font = new Font("Arial", police_size - 2, FontStyle.Italic, GraphicsUnit.Point);
+                font = new Font("Arial", fontsize - 2, FontStyle.Italic, GraphicsUnit.Point);
                 format.Alignment = StringAlignment.Near;
                 format.LineAlignment = StringAlignment.Near;
             }
@@ -281,7 +280,7 @@ namespace ProjectManagementStudio
         /// it, so only two levels below the node appear. With save 1 it draws into bmp instead of
         /// onto the screen.
         /// </summary>
-        void drawwbs(TreeListNode nodes, int save)
+        void drawwbs(TreeListNode node, int save)
         {
             // Any exception ends the drawing with no message, and the diagram may be left partly
             // drawn.
@@ -289,14 +288,14 @@ namespace ProjectManagementStudio
             {
             DataTable dt = (DataTable)WBSTree.DataSource;
             clearclick();
-            LastDraw = nodes;
+            LastDraw = node;
             int x;
             int y;
             int start = 0;
             int border = 10;
             Color FillColor = new Color();
-            //calculer le nombre d'enfant
-            int nbrechildren = nodes.Nodes.Count;
+            // Counts the children
+            int nbrechildren = node.Nodes.Count;
             
 
 
@@ -313,20 +312,20 @@ namespace ProjectManagementStudio
                 start = (-xrect) / 2;
             }
             //
-            //--------------------------------------------  calcul coordonnées FATHER
+            //--------------------------------------------  FATHER coordinates
             //
-            if (nbrechildren > 0)//uniquement si il y a des enfans
+            if (nbrechildren > 0)//only when there are children
             {
                 
                 // The width fits n blocks of xrect with 10 px gaps plus a 20 px margin. For 3
                 // children at 250 px that is 750 + 20 + 20 = 790.
-                this.WBSDiag.Size = new System.Drawing.Size(((nbrechildren) * xrect + (nbrechildren - 1) * 10 + 20), this.WBSDiag.Size.Height);
+                this.WBSDiag.Size = new System.Drawing.Size((nbrechildren * xrect + (nbrechildren - 1) * border + 20), this.WBSDiag.Size.Height);
 
             }
             else
             {
                 // A childless node still gets room for one block: 250 + 10 + 20 = 280.
-                this.WBSDiag.Size = new System.Drawing.Size((1 * xrect  + 10 + 20), this.WBSDiag.Size.Height);
+                this.WBSDiag.Size = new System.Drawing.Size((xrect + 10 + 20), this.WBSDiag.Size.Height);
             }
             if (save==1)
             {
@@ -342,10 +341,10 @@ namespace ProjectManagementStudio
             y = 15;
             FillColor = Color.Black;
             // Finished is tested after Started, so a task marked as both is drawn green.
-            if ((bool)dt.Rows[nodes.Id]["Started"] == true) FillColor = Color.DarkOrange;
-            if ((bool)dt.Rows[nodes.Id]["Finished"] == true) FillColor = Color.Green;
-            drawblock(g, "#" + dt.Rows[nodes.Id]["Id"] + " " + nodes.GetDisplayText("Task"), x, y, xrect, yrect, 0, 0, FillColor);
-            setnewclick(x, x + xrect, y, y + yrect, (int)dt.Rows[nodes.Id]["Id"]);
+            if ((bool)dt.Rows[node.Id]["Started"] == true) FillColor = Color.DarkOrange;
+            if ((bool)dt.Rows[node.Id]["Finished"] == true) FillColor = Color.Green;
+            drawblock(g, "#" + dt.Rows[node.Id]["Id"] + " " + node.GetDisplayText("Task"), x, y, xrect, yrect, 0, 0, FillColor);
+            setnewclick(x, x + xrect, y, y + yrect, (int)dt.Rows[node.Id]["Id"]);
             //---------------------------------------------      FATHER -> CHILDREN
             for (x = 0; x < nbrechildren; x++)//draw father and children
             {
@@ -354,25 +353,25 @@ namespace ProjectManagementStudio
                 // At the default size, children sit at y 45 + 50 = 95.
                 int posy = 45 + yrect;
                 FillColor = Color.Black;
-                if ((bool)dt.Rows[nodes.Nodes[x].Id]["Started"] == true) FillColor = Color.DarkOrange;
-                if ((bool)dt.Rows[nodes.Nodes[x].Id]["Finished"] == true) FillColor = Color.Green;
-                drawblock(g, "#" + dt.Rows[nodes.Nodes[x].Id]["Id"] + " " + nodes.Nodes[x].GetDisplayText("Task"), posx, posy, xrect, yrect, 0, 1, FillColor);
-                setnewclick(posx, posx + xrect, posy, posy + yrect, (int)dt.Rows[nodes.Nodes[x].Id]["Id"]);
+                if ((bool)dt.Rows[node.Nodes[x].Id]["Started"] == true) FillColor = Color.DarkOrange;
+                if ((bool)dt.Rows[node.Nodes[x].Id]["Finished"] == true) FillColor = Color.Green;
+                drawblock(g, "#" + dt.Rows[node.Nodes[x].Id]["Id"] + " " + node.Nodes[x].GetDisplayText("Task"), posx, posy, xrect, yrect, 0, 1, FillColor);
+                setnewclick(posx, posx + xrect, posy, posy + yrect, (int)dt.Rows[node.Nodes[x].Id]["Id"]);
                 //----------------------------------------
                       
-                for (y = 0; y < nodes.Nodes[x].Nodes.Count; y++)//afficher les petit enfants
+                for (y = 0; y < node.Nodes[x].Nodes.Count; y++)//draw the grandchildren
                 {
                     // Grandchildren stack at y 160, 202, 244 and so on, a step of yrect - 8 = 42.
                     // The panel grows taller to keep the last one visible.
                     posy = 60 + 2 * yrect + y * (yrect - 8);
                     if (this.WBSDiag.Size.Height < posy + yrect) this.WBSDiag.Size = new System.Drawing.Size(this.WBSDiag.Size.Width, posy + yrect);
                     FillColor = Color.Black;
-                    if ((bool)dt.Rows[nodes.Nodes[x].Nodes[y].Id]["Started"] == true) FillColor = Color.DarkOrange;
-                    if ((bool)dt.Rows[nodes.Nodes[x].Nodes[y].Id]["Finished"] == true) FillColor = Color.Green;
-                    drawblock(g, "#" + dt.Rows[nodes.Nodes[x].Nodes[y].Id]["Id"] + " " + nodes.Nodes[x].Nodes[y].GetDisplayText("Task"), posx, posy, xrect, yrect - 10, 0, 2, FillColor);
+                    if ((bool)dt.Rows[node.Nodes[x].Nodes[y].Id]["Started"] == true) FillColor = Color.DarkOrange;
+                    if ((bool)dt.Rows[node.Nodes[x].Nodes[y].Id]["Finished"] == true) FillColor = Color.Green;
+                    drawblock(g, "#" + dt.Rows[node.Nodes[x].Nodes[y].Id]["Id"] + " " + node.Nodes[x].Nodes[y].GetDisplayText("Task"), posx, posy, xrect, yrect - 10, 0, 2, FillColor);
                     // The hit box uses the full yrect even though the block is drawn yrect - 10
                     // high.
-                    setnewclick(posx, posx + xrect, posy, posy + yrect, (int)dt.Rows[nodes.Nodes[x].Nodes[y].Id]["Id"]);
+                    setnewclick(posx, posx + xrect, posy, posy + yrect, (int)dt.Rows[node.Nodes[x].Nodes[y].Id]["Id"]);
                 }
                     
             }
@@ -438,14 +437,14 @@ namespace ProjectManagementStudio
         {
 
             TreeList tree = sender as TreeList;
-            TreeListNode nodes;
+            TreeListNode target;
             Point pt = tree.PointToClient(new Point(e.X, e.Y));
-            nodes = tree.CalcHitInfo(pt).Node;
+            target = tree.CalcHitInfo(pt).Node;
             // Drops onto the root row, and of the root row, are refused. The target and the
             // focused node's old parent are stored for AfterDragNode.
-            if (nodes != null && nodes.Level != 0 && WBSTree.FocusedNode.ParentNode != null)//FIRST color
+            if (target != null && target.Level != 0 && WBSTree.FocusedNode.ParentNode != null)//FIRST color
             {
-                TargetID = nodes.Id;
+                TargetID = target.Id;
                 FromParentId = WBSTree.FocusedNode.ParentNode.Id;
                 e.Effect = DragDropEffects.Move;
             }
@@ -481,7 +480,7 @@ namespace ProjectManagementStudio
         /// <summary>
         /// True for odd n.
         /// </summary>
-        private bool IsImpair(int n)
+        private bool IsOdd(int n)
         {
             return ((n & 1) == 1);
         }
@@ -519,7 +518,7 @@ namespace ProjectManagementStudio
                         // share a page.
                         if (i > 0) 
                         { 
-                            if (this.IsImpair(i))
+                            if (this.IsOdd(i))
                             {
                                 content += "<DIV STYLE=\"page-break-before:always\"></DIV>";
                             }
@@ -533,7 +532,7 @@ namespace ProjectManagementStudio
                     }
                     System.Diagnostics.Process proc = new System.Diagnostics.Process();
                     proc.EnableRaisingEvents = false;
-                    proc.StartInfo.FileName = "export.html";
+                    proc.StartInfo.FileName = filename;
                     proc.Start(); 
                 }
 
@@ -582,7 +581,7 @@ namespace ProjectManagementStudio
             if (xrect>140)
             {
                 xrect = xrect - 50;
-                police_size = police_size - 2;
+                fontsize = fontsize - 2;
                 this.drawwbs(LastDraw, 0);
             }
         }
@@ -593,7 +592,7 @@ namespace ProjectManagementStudio
             if (xrect <240)
             {
                 xrect = xrect + 50;
-                police_size = police_size + 2;
+                fontsize = fontsize + 2;
                 this.drawwbs(LastDraw, 0);
             }
         }

@@ -123,7 +123,7 @@ namespace ProjectManagementStudio.Tests
                 Assert.Equal("B", ((DevExpress.XtraTreeList.Nodes.TreeListNode)Ui.Get(wbs, "LastDraw")).GetDisplayText("Task"));
                 Ui.Call(wbs, "zoommoins_Click", null, null);
                 Assert.Equal(200, Ui.Get(wbs, "xrect"));
-                Assert.Equal(10, Ui.Get(wbs, "police_size"));
+                Assert.Equal(10, Ui.Get(wbs, "fontsize"));
             });
         }
     
