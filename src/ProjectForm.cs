@@ -169,8 +169,6 @@ namespace ProjectManagementStudio
 
         private void ListeDuProjet_MouseUp(object sender, MouseEventArgs e)
         {
-            Point ptt = Control.MousePosition;
-
             if (ListeDuProjet.State == DevExpress.XtraTreeList.TreeListState.Regular)
             {
                 ListeDuProjet.SetFocusedNode(ListeDuProjet.Nodes.FirstNode);
@@ -184,7 +182,7 @@ namespace ProjectManagementStudio
 
         private void NewProject_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
         {
-            NewProject newnode = new NewProject();
+            NewProject newprojectform = new NewProject();
             if (f.projectopen())
             {
                 DialogResult result = MessageBox.Show("Save changes?", "Question", MessageBoxButtons.YesNoCancel);
@@ -194,10 +192,10 @@ namespace ProjectManagementStudio
                     f.clear();
                     Singleton.myDataSet.Clear();
                     MDITabControl.TabPages.Clear();
-                    DialogResult dialogResult = newnode.ShowDialog();
+                    DialogResult dialogResult = newprojectform.ShowDialog();
                     if (dialogResult == DialogResult.OK)
                     {
-                        f.newproject(newnode.path, newnode.prjname);
+                        f.newproject(newprojectform.path, newprojectform.prjname);
                         createWBS(add("WBS", "wbs", 0), NewTabControl("WBS"), f.Projectname);
                         f.saveproject();
                     }
@@ -207,10 +205,10 @@ namespace ProjectManagementStudio
                     f.clear();
                     Singleton.myDataSet.Clear();
                     MDITabControl.TabPages.Clear();
-                    DialogResult dialogResult = newnode.ShowDialog();
+                    DialogResult dialogResult = newprojectform.ShowDialog();
                     if (dialogResult == DialogResult.OK)
                     {
-                        f.newproject(newnode.path, newnode.prjname);
+                        f.newproject(newprojectform.path, newprojectform.prjname);
                         createWBS(add("WBS", "wbs", 0), NewTabControl("WBS"), f.Projectname);
                         f.saveproject();
                     }
@@ -218,10 +216,10 @@ namespace ProjectManagementStudio
             }
             else
             {
-                DialogResult dialogResult = newnode.ShowDialog();
+                DialogResult dialogResult = newprojectform.ShowDialog();
                 if (dialogResult == DialogResult.OK)
                 {
-                    f.newproject(newnode.path, newnode.prjname);
+                    f.newproject(newprojectform.path, newprojectform.prjname);
                     createWBS(add("WBS", "wbs", 0), NewTabControl("WBS"), f.Projectname);
                     f.saveproject();
                 }
@@ -341,8 +339,7 @@ namespace ProjectManagementStudio
                             file.RestoreDirectory = true;
                             if (file.ShowDialog() == DialogResult.OK)
                             {
-                                string s = file.FileName;
-                                createExternal(add(docform.SheetName.Text, "external", 0), s);
+                                createExternal(add(docform.SheetName.Text, "external", 0), file.FileName);
                             }
                         }
                         else
@@ -404,44 +401,41 @@ namespace ProjectManagementStudio
             Singleton.myDataSet.Tables[Singleton.myDataSet.Tables.IndexOf(name)].Columns.Add("Done", System.Type.GetType("System.String"));
             Singleton.myDataSet.Tables[Singleton.myDataSet.Tables.IndexOf(name)].Columns.Add("BusinessValue", System.Type.GetType("System.Int32"));
             Singleton.myDataSet.Tables[Singleton.myDataSet.Tables.IndexOf(name)].Columns.Add("Revision", System.Type.GetType("System.DateTime"));
-            RelationTask relationtask = new RelationTask();
-            Singleton.myDataSet.Tables[Singleton.myDataSet.Tables.IndexOf(name)].Columns.Add("Relation", relationtask.GetType());
-            DescriptionFiles descriptionfiles = new DescriptionFiles();
-            Singleton.myDataSet.Tables[Singleton.myDataSet.Tables.IndexOf(name)].Columns.Add("DescriptionFiles", descriptionfiles.GetType());
-            Worker worker = new Worker();
-            Singleton.myDataSet.Tables[Singleton.myDataSet.Tables.IndexOf(name)].Columns.Add("Worker", worker.GetType());
+            Singleton.myDataSet.Tables[Singleton.myDataSet.Tables.IndexOf(name)].Columns.Add("Relation", typeof(RelationTask));
+            Singleton.myDataSet.Tables[Singleton.myDataSet.Tables.IndexOf(name)].Columns.Add("DescriptionFiles", typeof(DescriptionFiles));
+            Singleton.myDataSet.Tables[Singleton.myDataSet.Tables.IndexOf(name)].Columns.Add("Worker", typeof(Worker));
             Singleton.myDataSet.Tables[Singleton.myDataSet.Tables.IndexOf(name)].Columns.Add("IterationCheck", System.Type.GetType("System.Boolean"));
             Singleton.myDataSet.Tables[Singleton.myDataSet.Tables.IndexOf(name)].Columns.Add("Iteration", System.Type.GetType("System.String"));
             Singleton.myDataSet.Tables[Singleton.myDataSet.Tables.IndexOf(name)].Columns.Add("Started", System.Type.GetType("System.Boolean"));
             Singleton.myDataSet.Tables[Singleton.myDataSet.Tables.IndexOf(name)].Columns["Started"].DefaultValue = false;
             Singleton.myDataSet.Tables[Singleton.myDataSet.Tables.IndexOf(name)].Columns.Add("Finished", System.Type.GetType("System.Boolean"));
             Singleton.myDataSet.Tables[Singleton.myDataSet.Tables.IndexOf(name)].Columns["Finished"].DefaultValue = false;
-            Singleton.myDataSet.Tables[Singleton.myDataSet.Tables.IndexOf(name)].Columns.Add("DateStart", DateTime.Now.GetType());
+            Singleton.myDataSet.Tables[Singleton.myDataSet.Tables.IndexOf(name)].Columns.Add("DateStart", typeof(DateTime));
             Singleton.myDataSet.Tables[Singleton.myDataSet.Tables.IndexOf(name)].Columns["DateStart"].DefaultValue = DateTime.Now;
-            Singleton.myDataSet.Tables[Singleton.myDataSet.Tables.IndexOf(name)].Columns.Add("DateEnd", DateTime.Now.GetType());
+            Singleton.myDataSet.Tables[Singleton.myDataSet.Tables.IndexOf(name)].Columns.Add("DateEnd", typeof(DateTime));
             Singleton.myDataSet.Tables[Singleton.myDataSet.Tables.IndexOf(name)].Columns["DateEnd"].DefaultValue = DateTime.Now;
-            Singleton.myDataSet.Tables[Singleton.myDataSet.Tables.IndexOf(name)].Columns.Add("DateStarted", DateTime.Now.GetType());
+            Singleton.myDataSet.Tables[Singleton.myDataSet.Tables.IndexOf(name)].Columns.Add("DateStarted", typeof(DateTime));
             Singleton.myDataSet.Tables[Singleton.myDataSet.Tables.IndexOf(name)].Columns["DateStarted"].DefaultValue = DateTime.Now;
-            Singleton.myDataSet.Tables[Singleton.myDataSet.Tables.IndexOf(name)].Columns.Add("DateEnded", DateTime.Now.GetType());
+            Singleton.myDataSet.Tables[Singleton.myDataSet.Tables.IndexOf(name)].Columns.Add("DateEnded", typeof(DateTime));
             Singleton.myDataSet.Tables[Singleton.myDataSet.Tables.IndexOf(name)].Columns["DateEnded"].DefaultValue = DateTime.Now;
             Singleton.myDataSet.Tables[Singleton.myDataSet.Tables.IndexOf(name)].Columns.Add("Comment", System.Type.GetType("System.String"));
             Singleton.myDataSet.Tables[Singleton.myDataSet.Tables.IndexOf(name)].ColumnChanged += new DataColumnChangeEventHandler(Column_Changed);
 
             WBScontrol wbs = new WBScontrol();
-            DevExpress.XtraTreeList.TreeList test = wbs.WBSTree;
+            DevExpress.XtraTreeList.TreeList tree = wbs.WBSTree;
             page.Controls.Add(wbs);
             page.Controls[0].Dock = DockStyle.Fill;
 
-            test.DataSource = Singleton.myDataSet.Tables[name];
-            test.KeyFieldName = "Id";
-            test.ParentFieldName = "RefId";
+            tree.DataSource = Singleton.myDataSet.Tables[name];
+            tree.KeyFieldName = "Id";
+            tree.ParentFieldName = "RefId";
 
-            for (int i = 0; i < test.Columns.Count; i++)
+            for (int i = 0; i < tree.Columns.Count; i++)
             {
-                test.Columns[i].Visible = false;
+                tree.Columns[i].Visible = false;
             }
 
-            test.Columns["Task"].Visible = true;
+            tree.Columns["Task"].Visible = true;
 
             wbs.add(maintask);
         }
@@ -452,30 +446,30 @@ namespace ProjectManagementStudio
 
         public static void CheckDateChange(DataTable dt, int id)
         {
-            DataRow[] Curr2 = dt.Select("Id = " + id);
-            DataRow[] Currs = dt.Select("RefId = '" + id + "'", "DateStart ASC");
-            if (Currs.Length > 0)
+            DataRow[] parent = dt.Select("Id = " + id);
+            DataRow[] children = dt.Select("RefId = '" + id + "'", "DateStart ASC");
+            if (children.Length > 0)
             {
-                DateTime dateend = (DateTime)Currs[0][dt.Columns.IndexOf("DateEnd")];
-                DateTime datestart = (DateTime)Currs[0][dt.Columns.IndexOf("DateStart")];
-                for (int i = 1; i < Currs.Length; i++)
+                DateTime dateend = (DateTime)children[0][dt.Columns.IndexOf("DateEnd")];
+                DateTime datestart = (DateTime)children[0][dt.Columns.IndexOf("DateStart")];
+                for (int i = 1; i < children.Length; i++)
                 {
-                    if ((DateTime)Currs[i][dt.Columns.IndexOf("DateStart")] < datestart)
+                    if ((DateTime)children[i][dt.Columns.IndexOf("DateStart")] < datestart)
                     {
-                        datestart = (DateTime)Currs[i][dt.Columns.IndexOf("DateStart")];
+                        datestart = (DateTime)children[i][dt.Columns.IndexOf("DateStart")];
                     }
-                    if ((DateTime)Currs[i][dt.Columns.IndexOf("DateEnd")] > dateend)
+                    if ((DateTime)children[i][dt.Columns.IndexOf("DateEnd")] > dateend)
                     {
-                        dateend = (DateTime)Currs[i][dt.Columns.IndexOf("DateEnd")];
+                        dateend = (DateTime)children[i][dt.Columns.IndexOf("DateEnd")];
                     }
                 }
-                if ((DateTime)Curr2[0][dt.Columns.IndexOf("DateStart")] != datestart)
+                if ((DateTime)parent[0][dt.Columns.IndexOf("DateStart")] != datestart)
                 {
-                    Curr2[0][dt.Columns.IndexOf("DateStart")] = datestart;
+                    parent[0][dt.Columns.IndexOf("DateStart")] = datestart;
                 }
-                if ((DateTime)Curr2[0][dt.Columns.IndexOf("DateEnd")] != dateend)
+                if ((DateTime)parent[0][dt.Columns.IndexOf("DateEnd")] != dateend)
                 {
-                    Curr2[0][dt.Columns.IndexOf("DateEnd")] = dateend;
+                    parent[0][dt.Columns.IndexOf("DateEnd")] = dateend;
                 }
                 dt.AcceptChanges();
             }
@@ -483,30 +477,30 @@ namespace ProjectManagementStudio
 
         public static void CheckDateChanged(DataTable dt, int id)
         {
-            DataRow[] Curr2 = dt.Select("Id = " + id);
-            DataRow[] Currs = dt.Select("RefId = " + id + " and Started = true", "DateStarted ASC");
-            if (Currs.Length > 0)
+            DataRow[] parent = dt.Select("Id = " + id);
+            DataRow[] children = dt.Select("RefId = " + id + " and Started = true", "DateStarted ASC");
+            if (children.Length > 0)
             {
-                DateTime dateend = (DateTime)Currs[0][dt.Columns.IndexOf("DateEnded")];
-                DateTime datestart = (DateTime)Currs[0][dt.Columns.IndexOf("DateStarted")];
-                for (int i = 1; i < Currs.Length; i++)
+                DateTime dateend = (DateTime)children[0][dt.Columns.IndexOf("DateEnded")];
+                DateTime datestart = (DateTime)children[0][dt.Columns.IndexOf("DateStarted")];
+                for (int i = 1; i < children.Length; i++)
                 {
-                    if ((DateTime)Currs[i][dt.Columns.IndexOf("DateStarted")] < datestart)
+                    if ((DateTime)children[i][dt.Columns.IndexOf("DateStarted")] < datestart)
                     {
-                        datestart = (DateTime)Currs[i][dt.Columns.IndexOf("DateStarted")];
+                        datestart = (DateTime)children[i][dt.Columns.IndexOf("DateStarted")];
                     }
-                    if ((DateTime)Currs[i][dt.Columns.IndexOf("DateEnded")] > dateend)
+                    if ((DateTime)children[i][dt.Columns.IndexOf("DateEnded")] > dateend)
                     {
-                        dateend = (DateTime)Currs[i][dt.Columns.IndexOf("DateEnded")];
+                        dateend = (DateTime)children[i][dt.Columns.IndexOf("DateEnded")];
                     }
                 }
-                if ((DateTime)Curr2[0][dt.Columns.IndexOf("DateStarted")] != datestart)
+                if ((DateTime)parent[0][dt.Columns.IndexOf("DateStarted")] != datestart)
                 {
-                    Curr2[0][dt.Columns.IndexOf("DateStarted")] = datestart;
+                    parent[0][dt.Columns.IndexOf("DateStarted")] = datestart;
                 }
-                if ((DateTime)Curr2[0][dt.Columns.IndexOf("DateEnded")] != dateend)
+                if ((DateTime)parent[0][dt.Columns.IndexOf("DateEnded")] != dateend)
                 {
-                    Curr2[0][dt.Columns.IndexOf("DateEnded")] = dateend;
+                    parent[0][dt.Columns.IndexOf("DateEnded")] = dateend;
                 }
                 dt.AcceptChanges();
             }
@@ -514,48 +508,48 @@ namespace ProjectManagementStudio
 
         public static void CheckStartChange(DataTable dt, int id)
         {
-            DataRow[] Curr2 = dt.Select("Id = " + id);
-            DataRow[] Currs = dt.Select("RefId = " + id + " and Started = true", "DateStarted ASC");
-            if (Currs.Length > 0)
+            DataRow[] parent = dt.Select("Id = " + id);
+            DataRow[] children = dt.Select("RefId = " + id + " and Started = true", "DateStarted ASC");
+            if (children.Length > 0)
             {
-                if ((bool)Curr2[0][dt.Columns.IndexOf("Started")] != true)
+                if ((bool)parent[0][dt.Columns.IndexOf("Started")] != true)
                 {
-                    Curr2[0][dt.Columns.IndexOf("Started")] = true;
+                    parent[0][dt.Columns.IndexOf("Started")] = true;
                 }
-                if ((DateTime)Curr2[0][dt.Columns.IndexOf("DateStarted")] != (DateTime)Currs[0][dt.Columns.IndexOf("DateStarted")])
+                if ((DateTime)parent[0][dt.Columns.IndexOf("DateStarted")] != (DateTime)children[0][dt.Columns.IndexOf("DateStarted")])
                 {
-                    Curr2[0][dt.Columns.IndexOf("DateStarted")] = Currs[0][dt.Columns.IndexOf("DateStarted")];
-                }
-            }
-            else
-            {
-                if ((bool)Curr2[0][dt.Columns.IndexOf("Started")] != false)
-                {
-                    Curr2[0][dt.Columns.IndexOf("Started")] = false;
-                }
-            }
-            Currs = dt.Select("RefId = " + id);
-            int countall = Currs.Length;
-            Currs = dt.Select("RefId = " + id + " and Finished = true", "DateEnded DESC");
-            if (Currs.Length == countall)
-            {
-                if (Currs.Length > 0)
-                {
-                    if ((bool)Curr2[0][dt.Columns.IndexOf("Finished")] != true)
-                    {
-                        Curr2[0][dt.Columns.IndexOf("Finished")] = true;
-                    }
-                    if ((DateTime)Curr2[0][dt.Columns.IndexOf("DateEnded")] != (DateTime)Currs[0][dt.Columns.IndexOf("DateEnded")])
-                    {
-                        Curr2[0][dt.Columns.IndexOf("DateEnded")] = Currs[0][dt.Columns.IndexOf("DateEnded")];
-                    }
+                    parent[0][dt.Columns.IndexOf("DateStarted")] = children[0][dt.Columns.IndexOf("DateStarted")];
                 }
             }
             else
             {
-                if ((bool)Curr2[0][dt.Columns.IndexOf("Finished")] != false)
+                if ((bool)parent[0][dt.Columns.IndexOf("Started")] != false)
                 {
-                    Curr2[0][dt.Columns.IndexOf("Finished")] = false;
+                    parent[0][dt.Columns.IndexOf("Started")] = false;
+                }
+            }
+            children = dt.Select("RefId = " + id);
+            int countall = children.Length;
+            children = dt.Select("RefId = " + id + " and Finished = true", "DateEnded DESC");
+            if (children.Length == countall)
+            {
+                if (children.Length > 0)
+                {
+                    if ((bool)parent[0][dt.Columns.IndexOf("Finished")] != true)
+                    {
+                        parent[0][dt.Columns.IndexOf("Finished")] = true;
+                    }
+                    if ((DateTime)parent[0][dt.Columns.IndexOf("DateEnded")] != (DateTime)children[0][dt.Columns.IndexOf("DateEnded")])
+                    {
+                        parent[0][dt.Columns.IndexOf("DateEnded")] = children[0][dt.Columns.IndexOf("DateEnded")];
+                    }
+                }
+            }
+            else
+            {
+                if ((bool)parent[0][dt.Columns.IndexOf("Finished")] != false)
+                {
+                    parent[0][dt.Columns.IndexOf("Finished")] = false;
                 }
             }
         }
@@ -593,17 +587,17 @@ namespace ProjectManagementStudio
             Singleton.myDataSet.Tables[Singleton.myDataSet.Tables.IndexOf(name)].Columns["DefaultId"].DataType = System.Type.GetType("System.Int32");
             Singleton.myDataSet.Tables[Singleton.myDataSet.Tables.IndexOf(name)].Rows.Add(new object[] { defaultid });
 
-            Gantt vizd = new Gantt(Singleton.myDataSet.Tables["WBS.wbs"], defaultid);
+            Gantt gantt = new Gantt(Singleton.myDataSet.Tables["WBS.wbs"], defaultid);
 
-            page.Controls.Add(vizd);
+            page.Controls.Add(gantt);
             page.Controls[0].Dock = DockStyle.Fill;
         }
 
         public void loadGantt(int defaultid, XtraTabPage page)
         {
-            Gantt vizd = new Gantt(Singleton.myDataSet.Tables["WBS.wbs"], defaultid);
+            Gantt gantt = new Gantt(Singleton.myDataSet.Tables["WBS.wbs"], defaultid);
 
-            page.Controls.Add(vizd);
+            page.Controls.Add(gantt);
             page.Controls[0].Dock = DockStyle.Fill;
         }
 
@@ -708,21 +702,21 @@ namespace ProjectManagementStudio
         public void loadWBS(string name, XtraTabPage page)
         {
             WBScontrol wbs = new WBScontrol();
-            DevExpress.XtraTreeList.TreeList test = wbs.WBSTree;
+            DevExpress.XtraTreeList.TreeList tree = wbs.WBSTree;
             page.Controls.Add(wbs);
             page.Controls[0].Dock = DockStyle.Fill;
-            test.DataSource = Singleton.myDataSet.Tables[name];
-            test.KeyFieldName = "Id";
-            test.ParentFieldName = "RefId";
+            tree.DataSource = Singleton.myDataSet.Tables[name];
+            tree.KeyFieldName = "Id";
+            tree.ParentFieldName = "RefId";
 
             Singleton.myDataSet.Tables[Singleton.myDataSet.Tables.IndexOf(name)].ColumnChanged += new DataColumnChangeEventHandler(Column_Changed);
 
-            for (int i = 0; i < test.Columns.Count; i++)
+            for (int i = 0; i < tree.Columns.Count; i++)
             {
-                test.Columns[i].Visible = false;
+                tree.Columns[i].Visible = false;
             }
 
-            test.Columns["Task"].Visible = true;
+            tree.Columns["Task"].Visible = true;
         }
 
         private void ListeDuProjet_DragDrop(object sender, DragEventArgs e)
