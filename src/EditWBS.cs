@@ -423,7 +423,7 @@ namespace ProjectManagementStudio
             this.checkfinish.TabIndex = 5;
             this.checkfinish.Text = "Task Finished";
             this.checkfinish.UseVisualStyleBackColor = true;
-            this.checkfinish.CheckedChanged += new System.EventHandler(this.checkBox1_CheckedChanged);
+            this.checkfinish.CheckedChanged += new System.EventHandler(this.checkfinish_CheckedChanged);
             // 
             // label5
             // 
@@ -1104,15 +1104,14 @@ namespace ProjectManagementStudio
             InitializeComponent();
 
             datahr = Singleton.myDataSet.Tables[0];
-            //datarow cette selection de la bonne task.
+            // The row of this task.
             datarow = Singleton.myDataSet.Tables["WBS.wbs"].Select("Id=" + id);
 
             this.id = id;
 
-            //idtasks
             ids = (int)datarow[0]["Id"];
 
-            /*W REscourses*/
+            // Resources
             Worker workers = (Worker)Singleton.myDataSet.Tables["WBS.wbs"].Rows[0]["Worker"];
             // The worker list comes from the first WBS row, not from this task's row, so it holds
             // entries for every task. Only the grid's TaskId filter narrows it, and this source
@@ -1161,7 +1160,7 @@ namespace ProjectManagementStudio
             {
                 useiteration.Checked = (bool)datarow[0]["IterationCheck"];
             }
-            catch (Exception e)
+            catch (Exception)
             {
                 useiteration.Checked = false;
             }
@@ -1188,7 +1187,7 @@ namespace ProjectManagementStudio
 
 
                 }
-                catch (Exception e)
+                catch (Exception)
                 {
 
                 }
@@ -1203,29 +1202,29 @@ namespace ProjectManagementStudio
 
             // Fill the description (DescriptionFile) list
 
-            DescriptionFiles DF = (DescriptionFiles)datarow[0]["DescriptionFiles"];
-            deslist = DF.Files;
+            DescriptionFiles descriptionfiles = (DescriptionFiles)datarow[0]["DescriptionFiles"];
+            deslist = descriptionfiles.Files;
             // A working copy. The row's DescriptionFiles object is replaced only on save.
             DescrArray = deslist.ToList();
             refreshfiles();
 
             // Fill the relation list
             // Relation Task
-            RelationTask RT1 = (RelationTask)datarow[0]["Relation"];
-            for (int i = 0; i < RT1.Relation.Length; i++)
+            RelationTask relationtask = (RelationTask)datarow[0]["Relation"];
+            for (int i = 0; i < relationtask.Relation.Length; i++)
             {
-                RelationTaskStruct RTS1 = RT1.Relation[i];
+                RelationTaskStruct relation = relationtask.Relation[i];
                 // Id 0 marks an empty slot in the stored array and is skipped. Loaded relations
                 // start checked, and only checked entries are kept on save.
-                if (RTS1.id != 0)
+                if (relation.id != 0)
                 {
-                    RelationList.Items.Add(RTS1, true);
+                    RelationList.Items.Add(relation, true);
                 }
             }
 
             // Quality Tab
             qs = new BindingSource();
-            qs.DataSource = (DataTable)Singleton.myDataSet.Tables["Quality"];
+            qs.DataSource = Singleton.myDataSet.Tables["Quality"];
             qualitygrid.DataSource = qs;
 
             // view
@@ -1251,7 +1250,7 @@ namespace ProjectManagementStudio
             cs = new BindingSource();
             tds = new BindingSource();
 
-            rs.DataSource = (DataTable)Singleton.myDataSet.Tables["Risk"];
+            rs.DataSource = Singleton.myDataSet.Tables["Risk"];
             gridrisk.DataSource = rs;
 
             // view
@@ -1271,7 +1270,7 @@ namespace ProjectManagementStudio
 
             // Decision Tab
 
-            dsrc.DataSource = (DataTable)Singleton.myDataSet.Tables["Decisions"];
+            dsrc.DataSource = Singleton.myDataSet.Tables["Decisions"];
             griddecisions.DataSource = dsrc;
 
             // view
@@ -1291,7 +1290,7 @@ namespace ProjectManagementStudio
 
             // ToDo Tab
 
-            tds.DataSource = (DataTable)Singleton.myDataSet.Tables["ToDo"];
+            tds.DataSource = Singleton.myDataSet.Tables["ToDo"];
             gridtodo.DataSource = tds;
 
             viewtodo.OptionsView.ShowGroupPanel = false;
@@ -1308,7 +1307,7 @@ namespace ProjectManagementStudio
             gridtodo.ContextMenuStrip = ToDoMenu;
             // Cost Tab
 
-            cs.DataSource = (DataTable)Singleton.myDataSet.Tables["Cost"];
+            cs.DataSource = Singleton.myDataSet.Tables["Cost"];
             gridcost.DataSource = cs;
 
             // view
@@ -1341,11 +1340,6 @@ namespace ProjectManagementStudio
                 DateEnd.Enabled = false;
                 DateEnded.Enabled = false;
 
-                DateStart.Enabled = false;
-                DateEnd.Enabled = false;
-                DateStarted.Enabled = false;
-                DateEnded.Enabled = false;
-
                 iterationbutton.Enabled = false;
             }
 
@@ -1368,7 +1362,7 @@ namespace ProjectManagementStudio
             // saw no relations.
             checkrelationdate();
 
-            // Lecture de la liste du personnel
+            // Reads the people list
             List<PeopleList> people = new List<PeopleList>();
 
             for (int i = 0; i < Singleton.myDataSet.Tables["People"].Rows.Count; i++)
@@ -1440,7 +1434,7 @@ namespace ProjectManagementStudio
             {
                 e.Row["Active"] = true;
             }
-            catch (Exception sdf)
+            catch (Exception)
             {
 
             }
@@ -1453,7 +1447,7 @@ namespace ProjectManagementStudio
                 e.Row["TestDate"] = DateTime.Today;
                 e.Row["When"] = DateTime.Today;
             }
-            catch (Exception sdf)
+            catch (Exception)
             {
 
             }
@@ -1467,7 +1461,7 @@ namespace ProjectManagementStudio
                 e.Row["Occurred"] = false;
                 e.Row["OccurredDate"] = DateTime.Today;
             }
-            catch (Exception sdf)
+            catch (Exception)
             {
 
             }
@@ -1477,7 +1471,7 @@ namespace ProjectManagementStudio
                 e.Row["PlannedDate"] = DateTime.Today;
                 e.Row["RealDate"] = DateTime.Today;
             }
-            catch (Exception sdf)
+            catch (Exception)
             {
 
             }
@@ -1486,7 +1480,7 @@ namespace ProjectManagementStudio
             {
                 e.Row["HowMuch"] = 0;
             }
-            catch (Exception sdf)
+            catch (Exception)
             {
 
             }
@@ -1499,7 +1493,7 @@ namespace ProjectManagementStudio
         /// </summary>
         void AddNewWorkerRow(object sender, AddingNewEventArgs e)
         {
-            WorkerElement w1 = new WorkerElement(ids);
+            WorkerElement worker = new WorkerElement(ids);
             DateTime start = DateStart.DateTime;
             DateTime end = DateEnd.DateTime;
             if(checkstart.Checked)
@@ -1510,9 +1504,9 @@ namespace ProjectManagementStudio
             {
                 end = DateEnded.DateTime;
             }
-            w1.workday = (int)WorkDays(start, end);
+            worker.workday = (int)WorkDays(start, end);
 
-            e.NewObject = w1;
+            e.NewObject = worker;
         }
 
         /// <summary>
@@ -1586,26 +1580,26 @@ namespace ProjectManagementStudio
 
             for (int i = 0; i < RelationList.CheckedItems.Count; i++)
             {
-                RelationTaskStruct RTS2 = (RelationTaskStruct)RelationList.CheckedItems[i];
+                RelationTaskStruct relation = (RelationTaskStruct)RelationList.CheckedItems[i];
 
                 // Assumes every checked relation refers to an existing WBS Id. An empty selection
                 // would fail on index 0.
-                DataRow[] dataroworig = Singleton.myDataSet.Tables["WBS.wbs"].Select("Id = " + RTS2.id);
+                DataRow[] related = Singleton.myDataSet.Tables["WBS.wbs"].Select("Id = " + relation.id);
 
-                // checker erreur et warning
-                if (RTS2.relation == TaskLinkType.FinishToFinish)
+                // Errors and warnings
+                if (relation.relation == TaskLinkType.FinishToFinish)
                 {
-                    if (DateEnd.DateTime < (DateTime)dataroworig[0]["DateEnd"])
+                    if (DateEnd.DateTime < (DateTime)related[0]["DateEnd"])
                     {
-                        if (!(bool)dataroworig[0]["Finished"])
+                        if (!(bool)related[0]["Finished"])
                         {
                             warning++;
 
                             // SelectionColor must be set before SelectedText so the appended line
                             // takes the color.
                             textmonitor.SelectionColor = Color.Orange;
-                            textmonitor.SelectedText = "Warning: Task is planned to be finished before Task #" + (int)dataroworig[0]["Id"] + " " + (string)dataroworig[0]["Task"] +
-                                " (" + (DateTime)dataroworig[0]["DateEnd"] + ")" + Environment.NewLine;
+                            textmonitor.SelectedText = "Warning: Task is planned to be finished before Task #" + (int)related[0]["Id"] + " " + (string)related[0]["Task"] +
+                                " (" + (DateTime)related[0]["DateEnd"] + ")" + Environment.NewLine;
 
 
                         }
@@ -1613,13 +1607,13 @@ namespace ProjectManagementStudio
 
                     if (checkfinish.Checked == true)
                     {
-                        if (!(bool)dataroworig[0]["Finished"])
+                        if (!(bool)related[0]["Finished"])
                         {
                             error++;
                             
                             textmonitor.SelectionColor = Color.Red;
-                            textmonitor.SelectedText = "Error: This Task cannot be ended before Task #" + (int)dataroworig[0]["Id"] + " " + (string)dataroworig[0]["Task"] +
-                                 " (" + (DateTime)dataroworig[0]["DateEnd"] + ")" + Environment.NewLine;
+                            textmonitor.SelectedText = "Error: This Task cannot be ended before Task #" + (int)related[0]["Id"] + " " + (string)related[0]["Task"] +
+                                 " (" + (DateTime)related[0]["DateEnd"] + ")" + Environment.NewLine;
                           
 
                         }
@@ -1628,17 +1622,17 @@ namespace ProjectManagementStudio
 
                 }
 
-                if (RTS2.relation == TaskLinkType.FinishToStart)
+                if (relation.relation == TaskLinkType.FinishToStart)
                 {
-                    if (DateStart.DateTime < (DateTime)dataroworig[0]["DateEnd"])
+                    if (DateStart.DateTime < (DateTime)related[0]["DateEnd"])
                     {
-                        if (!(bool)dataroworig[0]["Finished"])
+                        if (!(bool)related[0]["Finished"])
                         {
                             warning++;
 
                             textmonitor.SelectionColor = Color.Orange;
-                            textmonitor.SelectedText = "Warning: Task is planned to be started before the end of Task #" + (int)dataroworig[0]["Id"] + " " + (string)dataroworig[0]["Task"] +
-                                 " (" + (DateTime)dataroworig[0]["DateEnd"] + ")" + Environment.NewLine;
+                            textmonitor.SelectedText = "Warning: Task is planned to be started before the end of Task #" + (int)related[0]["Id"] + " " + (string)related[0]["Task"] +
+                                 " (" + (DateTime)related[0]["DateEnd"] + ")" + Environment.NewLine;
                             
 
                         }
@@ -1646,13 +1640,13 @@ namespace ProjectManagementStudio
 
                     if (checkstart.Checked == true)
                     {
-                        if (!(bool)dataroworig[0]["Finished"])
+                        if (!(bool)related[0]["Finished"])
                         {
                             error++;
 
                             textmonitor.SelectionColor = Color.Red;
-                            textmonitor.SelectedText = "Error: This Task cannot be started before the end of Task #" + (int)dataroworig[0]["Id"] + " " + (string)dataroworig[0]["Task"] +
-                                 " (" + (DateTime)dataroworig[0]["DateEnd"] + ")" + Environment.NewLine;
+                            textmonitor.SelectedText = "Error: This Task cannot be started before the end of Task #" + (int)related[0]["Id"] + " " + (string)related[0]["Task"] +
+                                 " (" + (DateTime)related[0]["DateEnd"] + ")" + Environment.NewLine;
                             
 
                         }
@@ -1661,17 +1655,17 @@ namespace ProjectManagementStudio
 
                 }
 
-                if (RTS2.relation == TaskLinkType.StartToStart)
+                if (relation.relation == TaskLinkType.StartToStart)
                 {
-                    if (DateStart.DateTime < (DateTime)dataroworig[0]["DateStart"])
+                    if (DateStart.DateTime < (DateTime)related[0]["DateStart"])
                     {
-                        if (!(bool)dataroworig[0]["Started"])
+                        if (!(bool)related[0]["Started"])
                         {
                             warning++;
 
                             textmonitor.SelectionColor = Color.Orange;
-                            textmonitor.SelectedText = "Warning: Task is planned to be started before the beginning of Task #" + (int)dataroworig[0]["Id"] + " " + (string)dataroworig[0]["Task"] +
-                                 " (" + (DateTime)dataroworig[0]["DateStart"] + ")" + Environment.NewLine;
+                            textmonitor.SelectedText = "Warning: Task is planned to be started before the beginning of Task #" + (int)related[0]["Id"] + " " + (string)related[0]["Task"] +
+                                 " (" + (DateTime)related[0]["DateStart"] + ")" + Environment.NewLine;
                             
 
                         }
@@ -1679,13 +1673,13 @@ namespace ProjectManagementStudio
 
                     if (checkstart.Checked == true)
                     {
-                        if (!(bool)dataroworig[0]["Started"])
+                        if (!(bool)related[0]["Started"])
                         {
                             error++;
 
                             textmonitor.SelectionColor = Color.Red;
-                            textmonitor.SelectedText = "Error: This Task cannot be started before the beginning of Task #" + (int)dataroworig[0]["Id"] + " " + (string)dataroworig[0]["Task"] +
-                                 " (" + (DateTime)dataroworig[0]["DateStart"] + ")" + Environment.NewLine;
+                            textmonitor.SelectedText = "Error: This Task cannot be started before the beginning of Task #" + (int)related[0]["Id"] + " " + (string)related[0]["Task"] +
+                                 " (" + (DateTime)related[0]["DateStart"] + ")" + Environment.NewLine;
                             
 
                         }
@@ -1694,17 +1688,17 @@ namespace ProjectManagementStudio
 
                 }
 
-                if (RTS2.relation == TaskLinkType.StartToFinish)
+                if (relation.relation == TaskLinkType.StartToFinish)
                 {
-                    if (DateEnd.DateTime < (DateTime)dataroworig[0]["DateStart"])
+                    if (DateEnd.DateTime < (DateTime)related[0]["DateStart"])
                     {
-                        if (!(bool)dataroworig[0]["Started"])
+                        if (!(bool)related[0]["Started"])
                         {
                             warning++;
 
                             textmonitor.SelectionColor = Color.Orange;
-                            textmonitor.SelectedText = "Warning: Task is planned to be finished before the beginning of Task #" + (int)dataroworig[0]["Id"] + " " + (string)dataroworig[0]["Task"] +
-                                 " (" + (DateTime)dataroworig[0]["DateStart"] + ")" + Environment.NewLine;
+                            textmonitor.SelectedText = "Warning: Task is planned to be finished before the beginning of Task #" + (int)related[0]["Id"] + " " + (string)related[0]["Task"] +
+                                 " (" + (DateTime)related[0]["DateStart"] + ")" + Environment.NewLine;
                            
 
                         }
@@ -1712,13 +1706,13 @@ namespace ProjectManagementStudio
 
                     if (checkfinish.Checked == true)
                     {
-                        if (!(bool)dataroworig[0]["Started"])
+                        if (!(bool)related[0]["Started"])
                         {
                             error++;
 
                             textmonitor.SelectionColor = Color.Red;
-                            textmonitor.SelectedText = "Error: This Task cannot be finished before the beginning of Task #" + (int)dataroworig[0]["Id"] + " " + (string)dataroworig[0]["Task"] +
-                                 " (" + (DateTime)dataroworig[0]["DateStart"] + ")" + Environment.NewLine;
+                            textmonitor.SelectedText = "Error: This Task cannot be finished before the beginning of Task #" + (int)related[0]["Id"] + " " + (string)related[0]["Task"] +
+                                 " (" + (DateTime)related[0]["DateStart"] + ")" + Environment.NewLine;
                            
 
                         }
@@ -1770,20 +1764,19 @@ namespace ProjectManagementStudio
 
             // Relation Task
 
-            RelationTaskStruct[] RT1 = new RelationTaskStruct[RelationList.CheckedItems.Count];
+            RelationTaskStruct[] relations = new RelationTaskStruct[RelationList.CheckedItems.Count];
 
             // Relations are rebuilt from checked items only, so unchecking an entry deletes it on
             // save.
             for (int i = 0; i < RelationList.CheckedItems.Count; i++)
             {
-                RelationTaskStruct RTS2 = (RelationTaskStruct)RelationList.CheckedItems[i];
-                RT1[i] = RTS2;
+                relations[i] = (RelationTaskStruct)RelationList.CheckedItems[i];
 
             }
 
-            RelationTask RTF1 = new RelationTask();
-            RTF1.Relation = RT1;
-            datarow[0]["Relation"] = RTF1;
+            RelationTask relationtask = new RelationTask();
+            relationtask.Relation = relations;
+            datarow[0]["Relation"] = relationtask;
 
             //Description Files
 
@@ -1794,9 +1787,9 @@ namespace ProjectManagementStudio
             {
                 deslist[i] = DescrArray[i];
             }
-            DescriptionFiles DF1 = new DescriptionFiles();
-            DF1.Files = deslist;
-            datarow[0]["DescriptionFiles"] = DF1;
+            DescriptionFiles descriptionfiles = new DescriptionFiles();
+            descriptionfiles.Files = deslist;
+            datarow[0]["DescriptionFiles"] = descriptionfiles;
             
             // Setting DialogResult closes the modal dialog. Cancel only sets Cancel and never
             // writes the row fields.
@@ -1906,7 +1899,7 @@ namespace ProjectManagementStudio
             checkrelationdate();
         }
 
-        private void checkBox1_CheckedChanged(object sender, EventArgs e)
+        private void checkfinish_CheckedChanged(object sender, EventArgs e)
         {
             DateEnded.Enabled = checkfinish.Checked;
             // A finished task cannot be marked unstarted. Start stays locked until finish is
@@ -1994,10 +1987,10 @@ namespace ProjectManagementStudio
 
         private void TaskNa_SelectedIndexChanged(object sender, EventArgs e)
         {
-            SearchCombo vf = (SearchCombo)TaskNa.SelectedItem;
-            if (vf != null)
+            SearchCombo task = (SearchCombo)TaskNa.SelectedItem;
+            if (task != null)
             {
-                TaskI.Value = vf.id;
+                TaskI.Value = task.id;
             }
         }
 
@@ -2039,14 +2032,14 @@ namespace ProjectManagementStudio
             {
                 // The id comes from the spinner, which is kept in step with the combo. The same
                 // task and type can be added more than once; duplicates are not filtered.
-                RelationTaskStruct RTS3 = default(RelationTaskStruct);
-                SearchCombo s1 = (SearchCombo)TaskNa.SelectedItem;
+                RelationTaskStruct relation = default(RelationTaskStruct);
+                SearchCombo task = (SearchCombo)TaskNa.SelectedItem;
 
-                RTS3.name = s1.ToString();
-                RTS3.id = (int)TaskI.Value;
-                RTS3.relation = (TaskLinkType)RelationTy.SelectedItem;
+                relation.name = task.ToString();
+                relation.id = (int)TaskI.Value;
+                relation.relation = (TaskLinkType)RelationTy.SelectedItem;
 
-                RelationList.Items.Add(RTS3, true);
+                RelationList.Items.Add(relation, true);
             }
             else
             {
@@ -2061,17 +2054,17 @@ namespace ProjectManagementStudio
             descrfiles.Items.Clear();
             for (int i = 0; i < DescrArray.Count; i++)
             {
-                DescriptionFilesStruct DF1 = DescrArray[i];
-                ListViewItem I1 = new ListViewItem(DF1.name, DF1.icone);
+                DescriptionFilesStruct file = DescrArray[i];
+                ListViewItem item = new ListViewItem(file.name, file.icone);
                 // Tag is the index into DescrArray, and the menu handlers read it back. Any change
                 // to DescrArray must be followed by a refresh so the tags match again.
-                I1.Tag = i;
+                item.Tag = i;
 
                 
 
-                if (DF1.name != null)
+                if (file.name != null)
                 { 
-                    descrfiles.Items.Add(I1);
+                    descrfiles.Items.Add(item);
                 }
                 else
                 {
@@ -2087,18 +2080,16 @@ namespace ProjectManagementStudio
 
         private void AddMenu_Click(object sender, EventArgs e)
         {
-            EditFiles R = new EditFiles();
+            EditFiles editfiles = new EditFiles();
 
-            DialogResult TR = R.ShowDialog();
-
-            if (TR == DialogResult.OK)
+            if (editfiles.ShowDialog() == DialogResult.OK)
             {
-                DescriptionFilesStruct DF3 = default(DescriptionFilesStruct);
-                DF3.name = R.file;
-                DF3.url = R.filename;
-                DF3.description = R.description;
-                DF3.icone = 0;
-                DescrArray.Add(DF3);
+                DescriptionFilesStruct file = default(DescriptionFilesStruct);
+                file.name = editfiles.file;
+                file.url = editfiles.filename;
+                file.description = editfiles.description;
+                file.icone = 0;
+                DescrArray.Add(file);
                 refreshfiles();
             }
 
@@ -2108,22 +2099,20 @@ namespace ProjectManagementStudio
         {
             if (descrfiles.SelectedItems.Count > 0)
             {
-                int id = (int)descrfiles.SelectedItems[0].Tag;
-                DescriptionFilesStruct DF3 = DescrArray[id];
-                EditFiles R = new EditFiles(DF3.url, DF3.description);
+                int index = (int)descrfiles.SelectedItems[0].Tag;
+                DescriptionFilesStruct file = DescrArray[index];
+                EditFiles editfiles = new EditFiles(file.url, file.description);
 
-                DialogResult TR = R.ShowDialog();
-
-                if (TR == DialogResult.OK)
+                if (editfiles.ShowDialog() == DialogResult.OK)
                 {
                     // An edited file is removed and re-added, so it moves to the end of the list.
-                    DescrArray.RemoveAt(id);
-                    DescriptionFilesStruct DF4 = default(DescriptionFilesStruct);
-                    DF4.name = R.file;
-                    DF4.url = R.filename;
-                    DF4.description = R.description;
-                    DF4.icone = 0;
-                    DescrArray.Add(DF4);
+                    DescrArray.RemoveAt(index);
+                    DescriptionFilesStruct edited = default(DescriptionFilesStruct);
+                    edited.name = editfiles.file;
+                    edited.url = editfiles.filename;
+                    edited.description = editfiles.description;
+                    edited.icone = 0;
+                    DescrArray.Add(edited);
                     refreshfiles();
                 }
             }
@@ -2133,9 +2122,9 @@ namespace ProjectManagementStudio
         {
             if (descrfiles.SelectedItems.Count > 0)
             {
-                int id = (int)descrfiles.SelectedItems[0].Tag;
+                int index = (int)descrfiles.SelectedItems[0].Tag;
                 
-                DescrArray.RemoveAt(id);
+                DescrArray.RemoveAt(index);
                 refreshfiles();
             }
         }
@@ -2144,15 +2133,15 @@ namespace ProjectManagementStudio
         {
             if (descrfiles.SelectedItems.Count > 0)
             {
-                int id = (int)descrfiles.SelectedItems[0].Tag;
-                DescriptionFilesStruct DF3 = DescrArray[id];
+                int index = (int)descrfiles.SelectedItems[0].Tag;
+                DescriptionFilesStruct file = DescrArray[index];
 
-                System.Diagnostics.Process pl = new System.Diagnostics.Process();
-                pl.EnableRaisingEvents = false;
+                System.Diagnostics.Process proc = new System.Diagnostics.Process();
+                proc.EnableRaisingEvents = false;
                 // With the default shell execution, the path or address opens in its associated
                 // program.
-                pl.StartInfo.FileName = DF3.url;
-                pl.Start();
+                proc.StartInfo.FileName = file.url;
+                proc.Start();
             }
         }
 
@@ -2304,17 +2293,16 @@ namespace ProjectManagementStudio
 
         private void iterationbutton_Click(object sender, EventArgs e)
         {
-            SelectIteration1 SI = new SelectIteration1();
-            var tttt = SI.ShowDialog();
-            if (tttt == DialogResult.OK)
+            SelectIteration1 selectiteration = new SelectIteration1();
+            if (selectiteration.ShowDialog() == DialogResult.OK)
             {
-                if (SI.itelement != null)
+                if (selectiteration.itelement != null)
                 {
                     useiteration.Checked = true;
-                    DateStart.DateTime = SI.itelement.Start;
-                    DateEnd.DateTime = SI.itelement.End;
+                    DateStart.DateTime = selectiteration.itelement.Start;
+                    DateEnd.DateTime = selectiteration.itelement.End;
 
-                    iterationselected = SI.itelement.uid;
+                    iterationselected = selectiteration.itelement.uid;
                 }
             }
         }
